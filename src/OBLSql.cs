@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using SolvoRio.MSSqlConnect;
 using SolvoRio.eManifest.OBLXml;
-using SolvoRio.raStandardLib.StdClasses;
 using SolvoRio.StdLib.StdMethod;
 
 namespace SolvoRio.eManifest.OceanBL
