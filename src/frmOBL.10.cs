@@ -6,7 +6,6 @@ using System.Data;
 
 using SolvoRio.StdLib.StdMethod;
 using SolvoRio.raStandardLib.PIPs;
-using SolvoRio.StdLib.StdValueList;
 
 namespace SolvoRio.eManifest.OceanBL
 {

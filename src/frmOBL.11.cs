@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using SolvoRio;
-using SolvoRio.StdLib.Std;
-using SolvoRio.StdLib.SQL;
-using SolvoRio.raWinControl.StdCtrl;
 using SolvoRio.raStandardLib.PIPs;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
@@ -16,7 +13,6 @@ using System.Security.Permissions;
 using System.Text;
 using System.Xml.Serialization;
 
-using Infragistics.Win.UltraWinComboDropDown;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
@@ -24,7 +20,6 @@ using Infragistics.Win.UltraWinEditors;
 
 using SolvoRio.StdLib;
 using SolvoRio.StdLib.StdMethod;
-using SolvoRio.StdLib.StdValueList;
 
 
 
@@ -416,6 +411,56 @@ namespace SolvoRio.eManifest.OceanBL
                 if (ugEquipment.ActiveRow != null) btnEditCont_Click(sender, e);
 
             } 
+        }
+
+        private void InsertContDataInTable()
+        {
+            System.Data.DataRow drIns = sql.dsUser.Tables["EQPMMASTER"].NewRow();
+            try
+            {
+                drIns["Job_No"] = txtJobNo.Text;
+                drIns["Container_No"] = oblxml.Cont.ContainerNo;
+                // A size of 0 is saved as an empty size, as UpdateEQPMMASTER does.
+                if (oblxml.Cont.Size == 0) drIns["Container_Size"] = "";
+                else drIns["Container_Size"] = oblxml.Cont.Size.ToString();
+                drIns["Container_Type"] = oblxml.Cont.ContainerType.Code;
+                drIns["Temperature_storage"] = oblxml.Cont.TempStorage.Quantity;
+                drIns["Temperature_transport"] = oblxml.Cont.TempTrans.Quantity;
+                drIns["Temperature_transportF"] = oblxml.Cont.TempTrans.UOM.Code;
+                drIns["temperature_storageF"] = oblxml.Cont.TempStorage.UOM.Code;
+                drIns["container_status"] = oblxml.Cont.ContainerStatus.Code;
+                drIns["container_supplier"] = "";
+                drIns["container_movement"] = oblxml.Cont.ContMovement;
+                drIns["seal_number"] = oblxml.Cont.SealNo;
+                drIns["seal_party"] = oblxml.Cont.SealParty.Code;
+                drIns["refercontact"] = oblxml.Cont.ReferContact.Description;
+
+                sql.dsUser.Tables["EQPMMASTER"].Rows.Add(drIns);
+            }
+            catch (Exception e1)
+            {
+                MessageBox.Show(e1.Message);
+            }
+        }
+
+        private void UpdateContDataInGrid()
+        {
+            uRowCont = ugEquipment.ActiveRow;
+            if (uRowCont == null) return;
+
+            // Job No and Container No cannot change (txtEqNo is read-only in Edit mode)
+            if (oblxml.Cont.Size == 0) uRowCont.Cells["container_size"].Value = "";
+            else uRowCont.Cells["container_size"].Value = oblxml.Cont.Size.ToString();
+            uRowCont.Cells["container_Type"].Value = oblxml.Cont.ContainerType.Code;
+            uRowCont.Cells["temperature_storage"].Value = oblxml.Cont.TempStorage.Quantity;
+            uRowCont.Cells["temperature_transport"].Value = oblxml.Cont.TempTrans.Quantity;
+            uRowCont.Cells["temperature_transportF"].Value = oblxml.Cont.TempTrans.UOM.Code;
+            uRowCont.Cells["temperature_storageF"].Value = oblxml.Cont.TempStorage.UOM.Code;
+            uRowCont.Cells["container_status"].Value = oblxml.Cont.ContainerStatus.Code;
+            uRowCont.Cells["container_movement"].Value = oblxml.Cont.ContMovement;
+            uRowCont.Cells["seal_number"].Value = oblxml.Cont.SealNo;
+            uRowCont.Cells["seal_party"].Value = oblxml.Cont.SealParty.Code;
+            uRowCont.Cells["refercontact"].Value = oblxml.Cont.ReferContact.Description;
         }
 #endregion
 

@@ -8,20 +8,12 @@ using System.Collections.Generic;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
-using GetPath;
-using SolvoRio.eManifest.eRankGlobal;
-using SolvoRio.eManifest.SQLConnection;
-using SolvoRio.eManifest.stdValueList;
-using raStandardPIPLib.classes;
 
-using reg = GetPath.RegistrySettings;
-using psr = eManifest.classes.eFileParser;
-using xty = eManifest.classes.writerXMLData;
-using ra = ra.StandardUI;
 
 using SolvoRio.StdLib.StdMethod;
 namespace SolvoRio.eManifest.OceanBL
 {
+	using ra = ra.StandardUI;
 	public partial class frmOBL : System.Windows.Forms.Form
 	{
 

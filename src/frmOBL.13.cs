@@ -10,8 +10,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
-using SolvoRio.WorkUI;
-using SolvoRio.XMLStructure.OBLStruct;
 
 
 

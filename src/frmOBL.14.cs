@@ -11,8 +11,6 @@ using System.Text;
 using Infragistics.Win.UltraWinEditors;
 using SolvoRio.raStandardLib;
 using SolvoRio.StdLib.StdMethod;
-using SolvoRio.StdLib.raSecurity;
-using SolvoRio.StdLib.eSQLdb;
 using System.Drawing.Printing;
 using Infragistics.Win.UltraWinGrid;
 

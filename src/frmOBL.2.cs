@@ -6,13 +6,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Sql = RAMSSqlConnect.clsManifest;
-using ListBoxColumn = RAStandardUI.clsLib.ListBoxColumn;
-using DateSelector = RAStandardUI.clsLib.DateSelector;
-using RAStandardUI;
-using CommonLib = SolvoRio.eManifest.OceanBL.StandardUI.clsCommonLib;
-using LookupMethod = SolvoRioLibrary2008.NClass.StdValueList;
-using RALibrary = SolvoRio.Library;
 namespace SolvoRio.eManifest.OceanBL
 {
     public partial class frmOBL : System.Windows.Forms.Form

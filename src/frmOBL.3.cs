@@ -1,17 +1,9 @@
 using System;
 using System.Windows.Forms;
-using StandardUI;
-using StandardProject;
-using RASecurity;
-using RAStandardUI;
-using StdMethod;
-using StdValueList;
 using System.Drawing;
-using TransferOfData;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using struct_Ocan;
 using System.Collections.Generic;
 
 namespace SolvoRio.eManifest.OceanBL

@@ -8,11 +8,8 @@ using Infragistics.Win.UltraWinEditors;
 using SolvoRio.StdLib.StdMethod;
 using SolvoRio.eManifest.Sql;
 using System.Xml.Xsl;
-using SolvoRio.eManifest.MASTERFILE;
 using SolvoRio.eManifest.OceanBL;
 using SolvoRio.eManifest.OBLXml;
-using SolvoRio.Auth;
-using SolvoRio.RAStandardUI;
 using SolvoRio.RACryptography;
 
 namespace SolvoRio.eManifest.OceanBL

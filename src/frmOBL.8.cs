@@ -689,5 +689,14 @@ namespace SolvoRio.eManifest.OceanBL
             EnableControlVehicle(false, false);
             if (bEnable) uItemQty.Focus();
         }
+
+        /// <summary>
+        /// Captions for the Save and Cancel buttons, which the designer leaves without text or image
+        /// </summary>
+        private void SetUI()
+        {
+            btnSave.Text = "Save";
+            btnCancel.Text = "Cancel";
+        }
     }
 }

@@ -3,11 +3,6 @@ namespace SolvoRio.eManifest.OceanBL {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using RAMSSqlConnect;
-    using StdMethod;
-    using SolvoRio.eManifest.ManifestStructure;
-    using StandardUI;
-    using RAStandardUI;
     public partial class frmOBL : System.Windows.Forms.Form {
 
 	    /// <summary>

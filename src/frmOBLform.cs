@@ -6,9 +6,7 @@ using SolvoRio.MSSqlConnect;
 using SolvoRio.eManifest.Sql;
 using SolvoRio.eManifest.OBLXml;
 using SolvoRio.raStandardLib.PIPs;
-using SolvoRio.raStandardLib.ValueLists;
 using SolvoRio.eManifest.CommonXML;
-using SolvoRio.eManifest.XmlInfra;
 namespace SolvoRio.eManifest.OceanBL
 {
 	public partial class frmOBL : System.Windows.Forms.Form

@@ -6,14 +6,9 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Acme.StdLib;
-using Acme.StdLib.StdMethod;
-using Acme.StdLib.StdUI.UltraMessageBox;
-using Acme.Standard.StandardUI;
-using Acme.Standard.StandardUI.InfraFactory;
-using Acme.Security;
+using SolvoRio.StdLib.StdMethod;
 
-namespace Acme.eManifest.OceanBL
+namespace SolvoRio.eManifest.OceanBL
 {
 	public partial class frmOBL : System.Windows.Forms.Form
 	{
@@ -522,6 +517,19 @@ namespace Acme.eManifest.OceanBL
 			if(e.KeyValue==13)
 			{
 				if(ugCargo.ActiveRow != null) btnEditCargo_Click(sender, e);
+			}
+		}
+
+		/// <summary>
+		/// KeyDown handler shared by the single-line entry fields: Enter moves on to the next
+		/// control in tab order, as Tab does (from the focused control, which for a combo is its
+		/// inner text box).
+		/// </summary>
+		private void CommonKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyValue==13)
+			{
+				this.ProcessTabKey(true);
 			}
 		}
 	}
