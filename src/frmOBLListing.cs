@@ -5,15 +5,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Text;
-using ra = SolvoRio.StdLib.CommonLib;
 using System.IO;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabs;
-using Infragistics.Win.UltraWinToolTip;
-using SolvoRio.eManifest.Listing;
 using SolvoRio.StdLib.StdMethod;
 using SolvoRio.StdValueList;
-using SolvoRio.eManifest.Sql.Entity;
 using SolvoRio.eManifest.Sql;
 
 namespace SolvoRio.eManifest.OceanBL
@@ -1206,6 +1202,18 @@ namespace SolvoRio.eManifest.OceanBL
 		{
 			if (System.Configuration.ConfigurationManager.AppSettings["NoListing"]!=null)
 				NoListing=System.Configuration.ConfigurationManager.AppSettings["NoListing"];
+		}
+
+		/// <summary>
+		/// Captions for the buttons that the designer leaves without text or image.
+		/// </summary>
+		private void SetUI()
+		{
+			btnNew.Text="New";
+			btnEdit.Text="Edit";
+			btnDelete.Text="Delete";
+			btnExit.Text="Exit";
+			btnFind.Text="Find";
 		}
 
         private void deSelectAll()
