@@ -136,9 +136,9 @@ INSERT INTO VAN_TRD (Job_No, Type, Trd_Code, Name, Address1, Address2, Address3,
 
 INSERT INTO SCN (JOB_NO, SCN_NO, Station, ETA, ETD, Nationality, ShipFlag, Load_Port, Discharge_Port, Dest_Port,
 	Transhipment_Port) VALUES
-	('S250101001', 'S00001', 'B10', CURDATE() + INTERVAL 2 DAY, CURDATE() + INTERVAL 3 DAY, 'SG', 'SG', 'SGSIN', 'MYPKG', 'MYPKG', ''),
-	('S250101002', 'S00002', 'B10', CURDATE() + INTERVAL 4 DAY, CURDATE() + INTERVAL 5 DAY, 'MY', 'MY', 'CNSHA', 'MYPKG', 'MYPKG', ''),
-	('S250101003', 'S00003', 'P10', CURDATE() + INTERVAL 6 DAY, CURDATE() + INTERVAL 7 DAY, 'LR', 'LR', 'JPTYO', 'MYBWH', 'MYBWH', '');
+	('S00001', 'S00001', 'B10', CURDATE() + INTERVAL 2 DAY, CURDATE() + INTERVAL 3 DAY, 'SG', 'SG', 'SGSIN', 'MYPKG', 'MYPKG', ''),
+	('S00002', 'S00002', 'B10', CURDATE() + INTERVAL 4 DAY, CURDATE() + INTERVAL 5 DAY, 'MY', 'MY', 'CNSHA', 'MYPKG', 'MYPKG', ''),
+	('S00003', 'S00003', 'P10', CURDATE() + INTERVAL 6 DAY, CURDATE() + INTERVAL 7 DAY, 'LR', 'LR', 'JPTYO', 'MYBWH', 'MYBWH', '');
 
 -- ---------------------------------------------------------------------------------------------
 -- Bills: three new (01P) and one sent (01S), opened in the last days

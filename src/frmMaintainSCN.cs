@@ -12,32 +12,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinSchedule;
-using SolvoRio.ProgressUI;
-
-using SolvoRio.Security.eManifest;
-using SolvoRio.StdLib.Misc;
-using SolvoRio.SqlServer;
-
-using SolvoRio.StdLib.Misc.BizRule;
-using SolvoRio.StdLib.DbLib;
-using SolvoRio.StdLib.DbLib.AsControl;
-using SolvoRio.StdLib.DbLib.PgmControl;
-using SolvoRio.StdLib.DbLib.Query;
-
-using SolvoRio.StdLib.DevUi;
-using SolvoRio.Controls.UltraTrees;
-using SolvoRio.Controls.UltraGrids;
-using SolvoRio.Controls.UltraGrids.Delegates;
-using SolvoRio.Controls.UltraGrids.EventArgs;
-using SolvoRio.Controls.UltraGrids.Filters;
-using SolvoRio.Controls.UltraGrids.PopupControls;
-using SolvoRio.Controls.UltraGrids.UltraComboEditors;
-using SolvoRio.Controls.UltraGrids.UltraComboEditors.EventArgs;
-using SolvoRio.StdLib.DevUi.AsRichComboBoxs;
-using SolvoRio.StdLib.DevUi.AsTreeViews;
-using SolvoRio.StdLib.DevUi.AsGrids;
-using SolvoRio.Controls.UltraGrids.BindingManagers;
-using SolvoRio.Controls.UltraGrids.Pagers;
 
 using SolvoRio.eManifest.Sql;
 
@@ -606,6 +580,19 @@ namespace SolvoRio.eManifest.OceanBL
 					lblVesselID.Text = dr["VSL_DESC"].ToString();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Captions for the action buttons, which the designer leaves without text or image.
+		/// </summary>
+		private void SetUI()
+		{
+			btnNew.Text = "New";
+			btnEdit.Text = "Edit";
+			btnDelete.Text = "Delete";
+			btnSave.Text = "Save";
+			btnCancel.Text = "Cancel";
+			btnExit.Text = "Exit";
 		}
 		#endregion Events
 		#region Properties

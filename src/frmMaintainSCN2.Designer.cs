@@ -568,6 +568,19 @@ namespace SolvoRio.eManifest.OceanBL
                 LoadSelectedRecord();
 		}
 
+		/// <summary>
+		/// Captions for the action buttons, which the designer leaves without text or image.
+		/// </summary>
+		private void SetUI()
+		{
+			btnNew.Text = "New";
+			btnEdit.Text = "Edit";
+			btnDelete.Text = "Delete";
+			btnSave.Text = "Save";
+			btnCancel.Text = "Cancel";
+			btnExit.Text = "Exit";
+		}
+
 		#region "ComboBox Validated"
 
 		private void UltraComboBox_Validated(Infragistics.Win.UltraWinGrid.UltraCombo cmb, Label lbl, string RowCellName)
