@@ -197,3 +197,28 @@ INSERT INTO EQPMMASTER (Job_No, Container_No, Container_Size, Container_Type, Te
 	seal_party, refercontact) VALUES
 	('OBL00001', 'MSKU1234565', '20', '22G1', 0, 0, '', '', '5', '', 'FF', 'SL778899', 'CA', '');
 INSERT INTO EQPMITEMMASTER (Job_No, Item_No, Container_no) VALUES ('OBL00001', 1, 'MSKU1234565');
+
+-- ---------------------------------------------------------------------------------------------
+-- A fifth bill not yet given its ship call (SCN, vessel, voyage, port operator, station left
+-- empty, as the bill screen saves them), so that the Assign SCN screen lists it when it opens
+-- ---------------------------------------------------------------------------------------------
+
+INSERT INTO MASTER_JOB (Job_No, User_ID, Agent_Code, Counter, Create_Date, Status, Send_Status, LastUpdate_by,
+	LastUpdate_Date, IsComplete, Cancellation) VALUES
+	('OBL00005', 'ADMIN', 'AG0001', 1, NOW() - INTERVAL 1 DAY, 'A', 'P', 'ADMIN', NOW() - INTERVAL 1 DAY, 0, 0);
+
+INSERT INTO SHIPMENT (Job_No, Manifest, Decl_Type, Agent_Code, User_ID, Dest_Port, Dest_PortDesc, Load_Port,
+	Load_PortDesc, Discharge_Port, Discharge_PortDesc, Transhipment_Port, Transhipment_PortDesc, Port_Operator, SCN_No,
+	Vessel_ID, Vessel_Name, Voy_No, Ocean_BL, Station, StationDesc, ETA, Nationality, ShipFlag, Origin, OriginDesc,
+	CargoDesc, Freight_Charges, Freight_Payable, Original_BL, Issue_Place, Issue_Date, Package_No, ATA) VALUES
+	('OBL00005', 'M', '23', 'AG0001', 'ADMIN', 'MYPKG', 'PORT KLANG', 'CNSHA', 'SHANGHAI', 'MYPKG', 'PORT KLANG', '', '',
+		'', '', '', '', '', 'SHKL2401005', '', '', CURDATE() + INTERVAL 4 DAY,
+		'', '', 'CN', 'CHINA', 'USED MACHINERY', 'COLLECT', 'PORT KLANG', '3', 'SHANGHAI', CURDATE() - INTERVAL 2 DAY, 'FIVE CRATES', NULL);
+
+INSERT INTO PARTNER (Manifest, Job_No, Type, Code, Name, Address1, Address2, Address3, Roc_no, Auth_no, OrgType)
+	SELECT 'M', 'OBL00005', t.CATEGORY, t.TRADER, t.NAME, t.ADDRESS1, t.ADDRESS2, t.ADDRESS3, t.ROC_NO, t.AUTH_CODE, t.ORG_TYPE
+	FROM TRADER t;
+
+INSERT INTO LATEST_RESPONSE (SYSTEM_ID, JOB_NO, DOC_ID, SENDCODE, RES_DATE, RES_TYPE, RES_COUNTER, REG_NO, SEND_SNRF,
+	RECV_SNRF, Ref_No, Create_Date) VALUES
+	('EME', 'OBL00005', 'OBL', 'OBL00005', NOW() - INTERVAL 1 DAY, '01P', 1, '', '', '', '', NOW() - INTERVAL 1 DAY);

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Layout;
 using System.Data.SqlClient;
-using SolvoRio.StdLib;
+using StdMethod = SolvoRio.StdLib.StdMethod;
 using SolvoRio.eManifest.Sql;
 using SolvoRio.eManifest.OceanBL;
 using SolvoRio.MSSqlConnect;
@@ -629,6 +629,16 @@ namespace SolvoRio.eManifest.OceanBL
         }
 
         /// <summary>
+        /// Captions for the Save, Exit and Find buttons, which the designer leaves without text or image
+        /// </summary>
+        private void SetUI()
+        {
+            this.btnSave.Text = "Save";
+            this.btnExit.Text = "Exit";
+            this.btnFind.Text = "Find";
+        }
+
+        /// <summary>
         /// Fills the description label from the combo's active row. When no row matches the typed
         /// text, it clears the combo text, value and label, so a code not found in the list never
         /// stays on the form.
@@ -1071,28 +1081,27 @@ namespace SolvoRio.eManifest.OceanBL
 
                     // An empty form field means "keep the row's current value". The row's code and
                     // its stored description are copied in as a pair so SHIPMENT never gets a code
-                    // with a mismatched description. These locals are declared outside the loop,
-                    // so once a field is filled from one row it is no longer empty for the rows
-                    // after it.
-                    if(sOrigin.Equals(""))
+                    // with a mismatched description. The form field itself is tested, because the
+                    // locals still hold the previous row's values.
+                    if(this.cmbOrigin.Text.Trim().Equals(""))
                     {
                         sOrigin = r_sOrigin;
                         sOriginDesc = r_sOriginDesc;
                     }
 
-                    if (sLoadingPort.Equals(""))
+                    if (this.txtLoading.Text.Trim().Equals(""))
                     {
                         sLoadingPort = r_sLoadingPort;
                         sLoadingPortDesc = r_sLoadingPortDesc;
                     }
 
-                    if (sDestPort.Equals(""))
+                    if (this.txtDestination.Text.Trim().Equals(""))
                     {
                         sDestPort = r_sDestPort;
                         sDestPortDesc = r_sDestPortDesc;
                     }
 
-                    if (sUnloadingPort.Equals(""))
+                    if (this.txtUnloading.Text.Trim().Equals(""))
                     {
                         sUnloadingPort = r_sUnloadingPort;
                         sUnloadingPortDesc = r_sUnloadingPortDesc;

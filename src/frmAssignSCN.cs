@@ -7,7 +7,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using ra.StandardUI;
-using ra.StdMethod;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
@@ -636,6 +635,16 @@ namespace SolvoRio.eManifest.OceanBL
 				txtDest.Visible = false;
 				btnDest.Visible = false;
 			}
+		}
+
+		/// <summary>
+		/// Captions for the Save, Exit and Find buttons, which the designer leaves without text or image
+		/// </summary>
+		private void SetUI()
+		{
+			btnSave.Text = "Save";
+			btnExit.Text = "Exit";
+			btnFind.Text = "Find";
 		}
 
 		/// <summary>
