@@ -124,9 +124,7 @@ namespace SolvoRio.eManifest.OceanBL
 			if(ugCargo.ActiveRow==null) return;
 
 			lblModeCargo.Text="Delete";
-			// uRowCargo must already point at a row here. FillCargoData, which sets it from
-			// ActiveRow, only runs after this line.
-			lblBilCargo.Text = this.uRowCargo.Cells["Item_No"].Value.ToString();
+			lblBilCargo.Text = this.ugCargo.ActiveRow.Cells["Item_No"].Value.ToString();
 
 			lAddCargo = false;
 			lDelCargo = true;

@@ -257,6 +257,8 @@ namespace Infragistics.Win.UltraWinEditors
 					if (Convert.ToString(item.DataValue) == Convert.ToString(value))
 					{
 						SelectedItem = item;
+						// Mono keeps the selection when Text is emptied, so the item's text is shown again here
+						Text = item.DisplayText;
 						return;
 					}
 				}
