@@ -171,7 +171,7 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					// leaving the tab saves the partial job, once its Ocean BL is new
 					Set(f, "txtOCBL", "SGKL2401001");
 					Tab(f, 2);
-					Assert.Equal(new[] { "Ocean BL No already exist !" }, ScreenDriver.Messages.Distinct());
+					Assert.Equal(new[] { "Ocean BL No already exist !" }, ScreenDriver.Messages);
 					Assert.Equal("", Text(f, "txtOCBL"));
 					Assert.Equal(0, Count("SHIPMENT", job));
 					Tab(f, 1);
@@ -195,12 +195,12 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					Tab(f, 4);
 					ScreenDriver.Reset("Yes");
 					Click(f, "btnFinish");
-					Assert.Contains("Cargo Description at Header", ScreenDriver.Messages.Distinct().Single());
+					Assert.Contains("Cargo Description at Header", ScreenDriver.Messages.Single());
 					Assert.False(f.IsDisposed);
 					Set(f, "txtHeaderCargoDesc", "LAPTOPS");
 					ScreenDriver.Reset();
 					Click(f, "btnFinish");
-					Assert.Equal(new[] { "Update successfully !" }, ScreenDriver.Messages.Distinct());
+					Assert.Equal(new[] { "Update successfully !" }, ScreenDriver.Messages);
 					Assert.True(f.IsDisposed);
 					Assert.Equal(true, Scalar("select IsComplete from MASTER_JOB where Job_No=@p0", job));
 
@@ -267,7 +267,7 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					Set(f, "txtLTCode", code);
 					ScreenDriver.Reset();
 					Click(f, "btnUpdateMasterLT");
-					Assert.Equal(new[] { "Save Successful" }, ScreenDriver.Messages.Distinct());
+					Assert.Equal(new[] { "Save Successful" }, ScreenDriver.Messages);
 					Assert.Equal("2", Scalar("select CATEGORY from TRADER where TRADER=@p0", code));
 					Assert.False(Get<Control>(f, "gbUpdateLT").Visible);
 					Assert.Equal(code, Text(f, "txtLocal"));
@@ -279,14 +279,14 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					Set(f, "txtOTCode", code);
 					ScreenDriver.Reset("Yes");
 					Click(f, "btnUpdateMasterOT");
-					Assert.Equal(new[] { "Trader Code already exist. Continue with update existing record?", "Save Successful" }, ScreenDriver.Messages.Distinct());
+					Assert.Equal(new[] { "Trader Code already exist. Continue with update existing record?", "Save Successful" }, ScreenDriver.Messages);
 					Assert.Equal("NEW OVERSEA CO", Scalar("select NAME from TRADER where TRADER=@p0 and CATEGORY='1'", code));
 					Assert.Equal("NEW OVERSEA CO", Text(f, "txtOverseaName"));
 
 					Set(f, "txtNotify", "?");
 					ScreenDriver.Reset();
 					Click(f, "btnUpdateMasterNP");
-					Assert.Equal("Notify Party Trader Code Empty. Please key in Notify Party Trader Code.", ScreenDriver.Messages.Distinct().Single());
+					Assert.Equal("Notify Party Trader Code Empty. Please key in Notify Party Trader Code.", ScreenDriver.Messages.Single());
 
 					// closing asks; No keeps the bill, Yes removes the partial job
 					ScreenDriver.Reset("No");
@@ -294,7 +294,7 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					Assert.False(f.IsDisposed);
 					ScreenDriver.Reset("Yes");
 					f.Close();
-					Assert.StartsWith("You are about to cancel.", ScreenDriver.Messages.Distinct().Single());
+					Assert.StartsWith("You are about to cancel.", ScreenDriver.Messages.Single());
 					Assert.True(f.IsDisposed);
 					Assert.Equal(0, Count("MASTER_JOB", job) + Count("SHIPMENT", job) + Count("PARTNER", job));
 				}
@@ -326,7 +326,7 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					// typed codes fill their descriptions, or warn
 					Set(f, "txtVesselID", "NOSHIP");
 					Raise(f, "txtVesselID_Validating", new CancelEventArgs());
-					Assert.Equal("Invalid vessel id", ScreenDriver.Messages.Distinct().Single());
+					Assert.Equal("Invalid vessel id", ScreenDriver.Messages.Single());
 					Assert.Equal("", Text(f, "txtVesselID"));
 					Set(f, "txtVesselID", "VSL02");
 					Raise(f, "txtVesselID_Validating", new CancelEventArgs());

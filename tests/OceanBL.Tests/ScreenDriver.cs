@@ -14,6 +14,7 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 		static readonly Dictionary<Type, Action<Form>> dialogs = new Dictionary<Type, Action<Form>>();
 		static readonly FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
 			.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+		static readonly List<Form> answered = new List<Form>();
 		static Timer timer;
 
 		/// <summary>Clears what was seen and queued; the next message boxes get these buttons (then OK, else No/Cancel).</summary>
@@ -45,18 +46,30 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 
 		static void Tick()
 		{
-			foreach (Form f in new List<Form>(ToList(Application.OpenForms)))
+			List<Form> open = new List<Form>(ToList(Application.OpenForms));
+			answered.RemoveAll(f => !open.Contains(f));
+			foreach (Form f in open)
 			{
-				if (text.DeclaringType.IsInstanceOfType(f) && f.Visible)
+				if (answered.Contains(f) || !f.Visible) continue;
+				if (text.DeclaringType.IsInstanceOfType(f))
 				{
+					answered.Add(f);
 					Messages.Add((string)text.GetValue(f));
 					Click(f, answers.Count > 0 ? answers.Dequeue() : null);
 				}
 				else if (f.Modal && dialogs.ContainsKey(f.GetType()))
 				{
+					answered.Add(f);
 					Action<Form> act = dialogs[f.GetType()];
 					dialogs.Remove(f.GetType());
 					act(f);
+				}
+				else if (f.Modal)
+				{
+					// a dialog no test expects: close it rather than wait on it for ever
+					answered.Add(f);
+					Messages.Add("unexpected " + f.GetType().Name);
+					f.Close();
 				}
 			}
 		}
