@@ -33,13 +33,6 @@ namespace SolvoRio.RACryptography
 			sKey = sNewKey;
 		}
 
-		public string Encrypting(string sSource)
-		{
-			byte[] bytIn = Encoding.UTF8.GetBytes(sSource);
-			ICryptoTransform encrypto = objCryptoService.CreateEncryptor(GetKey(), GetIV());
-			return Convert.ToBase64String(encrypto.TransformFinalBlock(bytIn, 0, bytIn.Length));
-		}
-
 		public string Decrypting(string sSource)
 		{
 			byte[] bytIn = Convert.FromBase64String(sSource);
