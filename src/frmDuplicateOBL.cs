@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using SolvoRio.raStandardLib.PIPs;
@@ -118,12 +119,19 @@ namespace SolvoRio.eManifest.OceanBL
 				txtNewJobNo.Focus();
 				return;
 			}
-			if (!sql.OpenMASTERJOB(" where Job_No='" + EscapeSql(sNewJobNo) + "'"))
+			int nCount;
+			try
 			{
-				MessageBox.Show(sql.GetErrorMsg);
+				SqlCommand cmd = new SqlCommand("select count(*) from MASTER_JOB where Job_No=@Job_No", sql.GetConnection);
+				cmd.Parameters.Add("@Job_No", SqlDbType.NVarChar, 14).Value = sNewJobNo;
+				nCount = (int)cmd.ExecuteScalar();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
 				return;
 			}
-			if (sql.dsUser.Tables["MASTERJOB"].Rows.Count > 0)
+			if (nCount > 0)
 			{
 				MessageBox.Show("Job No already exist !", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				txtNewJobNo.Focus();
@@ -144,7 +152,7 @@ namespace SolvoRio.eManifest.OceanBL
 		/// </summary>
 		private bool CopyJob(string sNewJobNo)
 		{
-			string sWhere = " where Job_No='" + EscapeSql(sOldJobNo) + "'";
+			string sWhere = " where Job_No='" + sOldJobNo + "'";
 			if (!sql.OpenMASTERJOB(sWhere) || !sql.OpenRelatedTables(sWhere + " and Manifest = 'M'")
 				|| !sql.OpenITEM_DTLSMASTER(sWhere) || !sql.OpenMASTERDGS(sWhere) || !sql.OpenEQPMMASTER(sWhere)
 				|| !sql.OpenEQPMITEMMASTER(sWhere) || !sql.OpenVehicle(sWhere))
@@ -328,12 +336,6 @@ namespace SolvoRio.eManifest.OceanBL
 			car.CarCC = InfraCellValueUtil.GetDoubleVal(dr["CC"]);
 			car.YearManufacture = dr["YearMact"].ToString();
 			car.Country = dr["Country"].ToString();
-		}
-
-		/// <summary>Doubles single quotes so the value can sit inside a quoted SQL literal.</summary>
-		private static string EscapeSql(string sValue)
-		{
-			return sValue.Replace("'", "''");
 		}
 	}
 }

@@ -108,7 +108,7 @@ namespace SolvoRio.eManifest.OceanBL
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			if (!sql.OpenVehicle(" where Job_No='" + sOldJobNo.Replace("'", "''") + "' AND Item_No=" + sItemNo))
+			if (!sql.OpenVehicle(" where Job_No='" + sOldJobNo + "' AND Item_No=" + sItemNo))
 			{
 				MessageBox.Show(sql.GetErrorMsg);
 				return;

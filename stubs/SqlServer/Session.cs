@@ -109,6 +109,8 @@ sealed class Session
 		{
 			db = new MySqlConnection(connectionString);
 			db.Open();
+			// T-SQL string literals know no backslash escapes
+			new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')", db).ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
