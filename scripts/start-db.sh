@@ -4,6 +4,7 @@
 # stand-in (stubs/SqlServer) that the program's connection string points at.
 # Ports: OCEANBL_DB_PORT (MariaDB, 3307) and OCEANBL_SQL_PORT (stand-in, 14330).
 set -euo pipefail
+PATH=$PATH:/usr/sbin
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN=${OCEANBL_RUN:-$ROOT/.run}
 DB_PORT=${OCEANBL_DB_PORT:-3307}

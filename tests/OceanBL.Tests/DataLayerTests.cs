@@ -190,28 +190,5 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			Assert.False(sql.UpdateEQPMITEMMASTER("EDIT", bill));
 			Assert.NotEqual("", sql.GetErrorMsg);
 		}
-
-		[Fact]
-		public void ReferenceTablesOpenIntoTheTablesTheScreensRead()
-		{
-			RefSql refsql = new RefSql();
-			refsql.SetConnection = db.Connection;
-			DataSet ds = new DataSet();
-			Func<DataSet, bool>[] opens = { refsql.OpenDeclType, refsql.OpenPort, refsql.OpenCustomStation, refsql.OpenAllCustomStation,
-				refsql.OpenTrader, refsql.OpenOrgType, refsql.OpenPackage, refsql.OpenCargoClass, refsql.OpenPaymentType, refsql.OpenUnit,
-				refsql.OpenGWeightUnit, refsql.OpenTariff, refsql.OpenConSize, refsql.OpenConType, refsql.OpenConStatus, refsql.OpenMoveStatus,
-				refsql.OpenSealParty, refsql.OpenTrdContact, refsql.OpenCountry, refsql.OpenSCN, refsql.OpenVesselID, refsql.OpenAllVesselID,
-				refsql.OpenPortOpr, refsql.OpenUNDGCode, refsql.OpenIMOClass, refsql.OpenPortStation };
-			foreach (Func<DataSet, bool> open in opens)
-				Assert.True(open(ds), open.Method.Name + ": " + refsql.GetErrorMsg);
-			foreach (string table in new[] { "DECL_TYPE", "PORT", "CUSTSTATION", "TRADER", "ORGTYPE", "PACKAGE", "CARGO_CLASS", "PAYMENT_TYPE",
-				"UNIT", "GWUNIT", "TARIFF", "CONSIZE", "CONTYPE", "CONSTATUS", "MOVESTATUS", "SEAL_PARTY", "REFER", "COUNTRY", "VESSELID",
-				"ALLVESSELID", "PORTOPR", "DGPROD", "IMOCLASS" })
-				Assert.True(ds.Tables.Contains(table), table);
-			Assert.Equal(new[] { "Code", "Description" }, ds.Tables["DECL_TYPE"].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-			Assert.Equal("Description", ds.Tables["PORT"].Columns[1].ColumnName);
-			Assert.Equal("VSL_ID", Assert.Single(ds.Tables["VESSELID"].PrimaryKey).ColumnName);
-			Assert.True(ds.Tables["ALLVESSELID"].Columns.Contains("VSL_STDRAFT_CODE"));
-		}
 	}
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -205,10 +207,35 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			}
 		}
 
+		static string Partners(OBLSql sql, string job)
+		{
+			Assert.True(sql.OpenRelatedTables(" where Job_No='" + job + "' and Manifest = 'M'"), sql.GetErrorMsg);
+			return string.Join(",", sql.dsUser.Tables["RELATEDTB1"].Rows.Cast<DataRow>().Select(r => r["Type"] + "=" + r["Code"]).OrderBy(p => p));
+		}
+
+		int Count(string table, string job)
+		{
+			SqlCommand cmd = new SqlCommand("select count(*) from " + table + " where Job_No=@Job_No", db.Connection);
+			cmd.Parameters.AddWithValue("@Job_No", job);
+			return (int)cmd.ExecuteScalar();
+		}
+
 		[Fact]
 		public void DuplicateMakesANewJobThatIsListed()
 		{
 			string job = NewBill(false), copy = DbFixture.NewJob();
+			OBLSql sql = db.NewSql();
+			OBLXml.OceanBL bill = DbFixture.NewBill(job);
+			bill.Item.ItemNo = 1;
+			bill.Item.Cargo.CargoClass.Code = "A";
+			bill.Item.DGS.IsDG = true;
+			bill.Item.DGS.UNDG.Code = "1203";
+			bill.Cont.ContainerNo = "ABCU7777777";
+			bill.CarInfo.RunningNo = 1;
+			bill.CarInfo.ChasisNo = "CH1";
+			bill.CarInfo.YearManufacture = "2005";
+			Assert.True(sql.UpdateITEM_DTLSMASTER("INSERT", bill) && sql.UpdateEQPMMASTER("INSERT", bill)
+				&& sql.UpdateEQPMITEMMASTER("INSERT", bill) && sql.UpdateVEHICLEMASTER("INSERT", bill), sql.GetErrorMsg);
 			try
 			{
 				using (frmOBLListing f = Open())
@@ -222,6 +249,10 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					Click(f, "btnDuplicate");
 					Assert.NotNull(Row(f, copy));
 					Assert.Equal("BL" + job.Substring(1), Row(f, copy).Cells["Ocean_BL"].Value);
+					// the whole bill is copied: partners under their types, item with its goods, container, link, vehicle
+					Assert.Equal(Partners(sql, job), Partners(sql, copy));
+					foreach (string table in new[] { "ITEM_DTLSMASTER", "MASTER_DGS", "EQPMMASTER", "EQPMITEMMASTER", "VEHICLE" })
+						Assert.Equal(1, Count(table, copy));
 				}
 			}
 			finally
