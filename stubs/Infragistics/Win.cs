@@ -49,16 +49,15 @@ namespace Infragistics.Win
 			get { return textHAlign; }
 		}
 
-		/// <summary>The control takes the colours now and on each later change.</summary>
-		internal void Attach(Control control)
+		/// <summary>The control leaves the old appearance and takes the colours of the new one, now and on each
+		/// later change; the new one is returned for the control to keep.</summary>
+		internal static Appearance Move(Appearance old, Appearance value, Control control)
 		{
-			users.Add(control);
-			Paint(control);
-		}
-
-		internal void Detach(Control control)
-		{
-			users.Remove(control);
+			if (old != null)
+				old.users.Remove(control);
+			value.users.Add(control);
+			value.Paint(control);
+			return value;
 		}
 
 		internal Appearance Clone()

@@ -28,10 +28,7 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 			set
 			{
-				if (appearance != null)
-					appearance.Detach(this);
-				appearance = value;
-				appearance.Attach(this);
+				appearance = Appearance.Move(appearance, value, this);
 			}
 		}
 
@@ -86,10 +83,7 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 			set
 			{
-				if (appearance != null)
-					appearance.Detach(this);
-				appearance = value;
-				appearance.Attach(this);
+				appearance = Appearance.Move(appearance, value, this);
 			}
 		}
 
@@ -164,10 +158,7 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 			set
 			{
-				if (appearance != null)
-					appearance.Detach(this);
-				appearance = value;
-				appearance.Attach(this);
+				appearance = Appearance.Move(appearance, value, this);
 			}
 		}
 

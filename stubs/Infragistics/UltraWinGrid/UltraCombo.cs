@@ -66,10 +66,7 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			set
 			{
-				if (appearance != null)
-					appearance.Detach(box);
-				appearance = value;
-				appearance.Attach(box);
+				appearance = Appearance.Move(appearance, value, box);
 			}
 		}
 
