@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
+using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SolvoRio.eManifest.OceanBL
@@ -16,13 +18,14 @@ namespace SolvoRio.eManifest.OceanBL
 			Application.EnableVisualStyles();
 			SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["OceanBL"].ConnectionString);
 			cn.Open();
-			Application.Run(CreateForm(args.Length > 0 ? args[0] : "", cn));
+			Application.Run(CreateForm(args.Length > 0 ? args[0] : "", cn, args.Skip(1).ToArray()));
 		}
 
 		/// <summary>
-		/// Creates the screen and sets what its opener sets.
+		/// Creates the screen and sets what its opener sets; "nil" also takes the SCN No and, for an
+		/// existing declaration, its Job No.
 		/// </summary>
-		public static Form CreateForm(string name, SqlConnection cn)
+		public static Form CreateForm(string name, SqlConnection cn, params string[] more)
 		{
 			switch (name.ToLower())
 			{
@@ -53,8 +56,27 @@ namespace SolvoRio.eManifest.OceanBL
 					listing.refsql.SetConnection = cn;
 					listing.sUser = Environment.UserName;
 					listing.SystemID = ConfigurationManager.AppSettings["SystemID"];
+					if (name.ToLower() == "nil")
+						listing.Shown += delegate { OpenNil(listing, cn, more[0], more.Length > 1 ? more[1] : ""); };
 					return listing;
 			}
+		}
+
+		/// <summary>
+		/// Opens a NIL manifest declaration of ship call sSCNNo as its listing would: new without a
+		/// Job No, else in edit mode, unsent only for the response types 01P, TTT and 963.
+		/// </summary>
+		static void OpenNil(frmOBLListing listing, SqlConnection cn, string sSCNNo, string sJobNo)
+		{
+			string sResType = "";
+			if (sJobNo != "")
+			{
+				SqlCommand cmd = new SqlCommand("SELECT RES_TYPE FROM LATEST_RESPONSE WHERE JOB_NO = @Job_No AND DOC_ID = 'OBL'", cn);
+				cmd.Parameters.Add("@Job_No", SqlDbType.NVarChar, 14).Value = sJobNo;
+				sResType = Convert.ToString(cmd.ExecuteScalar()).Trim();
+			}
+			bool bSent = sJobNo != "" && sResType != "01P" && sResType != "TTT" && sResType != "963";
+			listing.OpenFrmOBL(sJobNo, bSent, sResType, "NIL", sSCNNo, "NIL");
 		}
 	}
 }

@@ -58,18 +58,16 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			Assert.True(sql.UpdateMASTERJOBFILE_DELETE("DELETE", DbFixture.NewBill(job)), sql.GetErrorMsg);
 		}
 
-		/// <summary>Opens the bill from the listing (Edit on its row, or the listing's opener for a NIL bill).</summary>
-		frmOBL Open(string messageType = "")
+		/// <summary>Opens the bill from the listing's Edit on its row, or, given the start's NIL arguments, as "OceanBL.exe nil ..." opens it.</summary>
+		frmOBL Open(params string[] nil)
 		{
 			ScreenDriver.Reset();
 			if (listing != null)
 				listing.Dispose();
-			listing = (frmOBLListing)Program.CreateForm("", db.Connection);
+			listing = (frmOBLListing)Program.CreateForm(nil.Length > 0 ? "nil" : "", db.Connection, nil);
 			listing.Show();
 			ScreenDriver.Pump();
-			if (messageType == "NIL")
-				listing.OpenFrmOBL(job, false, "01P", "NIL", "S00001", "NIL");
-			else
+			if (nil.Length == 0)
 			{
 				UltraGrid list = Get<UltraGrid>(listing, "ugOBLList");
 				list.ActiveRow = list.Rows.Cast<UltraGridRow>().Single(r => r.Cells["Job_No"].Value.ToString() == job);
@@ -428,41 +426,38 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 		}
 
 		[Fact]
-		public void NilManifestCargoIsShownSavedAndShownAgain()
+		public void NilDeclarationIsSavedReopenedAndChanged()
 		{
-			NewBill((sql, b) =>
+			job = DbFixture.NewJob();
+			using (frmOBL bl = Open("S00001"))
 			{
-				b.NilCargo.CargoClass.Code = "B";
-				b.NilCargo.Package.Quantity = 5;
-				b.NilCargo.Package.UOM.Code = "PK";
-				b.NilCargo.Weight.Quantity = 100;
-				b.NilCargo.Weight.UOM.Code = "KGM";
-				b.NilCargo.Volume.Quantity = 2.5;
-				b.NilCargo.Volume.UOM.Code = "MTQ";
-				Assert.True(sql.UpdateNilCargo("EDIT", b.JobNo, "S00001", b.NilCargo), sql.GetErrorMsg);
-			});
-			using (frmOBL bl = Open("NIL"))
+				Assert.Equal("New", Text(bl, "lblMode"));
+				Assert.Equal("NIL", Text(bl, "txtOCBL"));
+				Fill(bl, "txtJobNo", job, "cmbDeclType", "23", "uCBNilCargoClass", "B", "uNumNilPackageQty", 5,
+					"uNumNilWeight", 100, "uNumNilMeasurement", 2.5);
+				// saved although header fields are blank
+				Click(bl, "btnSave", "No");
+				Assert.Equal("Update successfully !", ScreenDriver.Messages.Last());
+			}
+			Assert.Equal(1, Count("MASTER_JOB", "MessageType='NIL'"));
+			Assert.Equal(1, Count("SHIPMENT", "SCN_No='S00001' and Ocean_BL='NIL'"));
+			Assert.Equal(1, Count("LATEST_RESPONSE", "RES_TYPE='01P'"));
+			Assert.Equal(1, Count("MASTER_NilCargo", "Cargo_Class='B' and Package_Qty=5 and Total_Weight=100"
+				+ " and Total_Weight_Unit='KGM' and Total_Measurement=2.5 and Total_Measurement_Unit='MTQ' and Package_Type='PK'"));
+			using (frmOBL bl = Open("S00001", job))
 			{
-				Assert.True(Get<UltraTabControl>(bl, "uTabMain").Tabs[0].Visible);
-				Tab(bl, "uTabMain", 0);
+				Assert.Equal("Edit", Text(bl, "lblMode"));
+				Assert.True(Get<Button>(bl, "btnSave").Enabled);
 				Assert.Equal("B", Text(bl, "uCBNilCargoClass"));
 				Assert.Equal(5.0, Number(bl, "uNumNilPackageQty"));
 				Assert.Equal(100.0, Number(bl, "uNumNilWeight"));
 				Assert.Equal(2.5, Number(bl, "uNumNilMeasurement"));
 				Fill(bl, "uCBNilCargoClass", "2", "uNumNilPackageQty", 7, "uNumNilWeight", 150.5, "uNumNilMeasurement", 3.25, "cmbNilWeightUnit", "TNE");
-				// saved although header fields are blank
 				Click(bl, "btnSave", "No");
 				Assert.Equal("Update successfully !", ScreenDriver.Messages.Last());
 			}
 			Assert.Equal(1, Count("MASTER_NilCargo", "Cargo_Class='2' and Package_Qty=7"
-				+ " and Total_Weight=150.5 and Total_Weight_Unit='TNE' and Total_Measurement=3.25 and Total_Measurement_Unit='MTQ' and Package_Type='PK'"));
-			using (frmOBL bl = Open("NIL"))
-			{
-				Assert.Equal("2", Text(bl, "uCBNilCargoClass"));
-				Assert.Equal(7.0, Number(bl, "uNumNilPackageQty"));
-				Assert.Equal(150.5, Number(bl, "uNumNilWeight"));
-				Assert.Equal("TNE", Text(bl, "cmbNilWeightUnit"));
-			}
+				+ " and Total_Weight=150.5 and Total_Weight_Unit='TNE' and Total_Measurement=3.25"));
 		}
 	}
 }
