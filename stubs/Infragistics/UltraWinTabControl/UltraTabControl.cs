@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabs;
 
@@ -125,8 +126,8 @@ namespace Infragistics.Win.UltraWinTabControl
 	}
 
 	/// <summary>
-	/// Tab headers along the top (or down the left for LeftTop); the selected tab's page fills the
-	/// rest and the other pages are hidden.
+	/// Tab headers along the top (or down the left for LeftTop, text running upwards); the selected
+	/// tab's page fills the rest and the other pages are hidden.
 	/// </summary>
 	public class UltraTabControl : Control, ISupportInitialize
 	{
@@ -221,29 +222,19 @@ namespace Infragistics.Win.UltraWinTabControl
 			get { return tabOrientation.HasValue; }
 		}
 
-		/// <summary>Header rectangles of the visible tabs, in tab order.</summary>
+		/// <summary>Header rectangles of the visible tabs, in tab order; LeftTop headers are stacked
+		/// in a strip HeaderHeight wide, as long as their text.</summary>
 		private Dictionary<UltraTab, Rectangle> Headers()
 		{
 			Dictionary<UltraTab, Rectangle> headers = new Dictionary<UltraTab, Rectangle>();
-			int width = 0;
-			foreach (UltraTab tab in tabs.List)
-				width = Math.Max(width, TextRenderer.MeasureText(tab.Text ?? "", Font).Width + 12);
 			int at = 0;
 			foreach (UltraTab tab in tabs.List)
 			{
 				if (!tab.Visible)
 					continue;
-				if (LeftTabs)
-				{
-					headers[tab] = new Rectangle(0, at, width, HeaderHeight);
-					at += HeaderHeight;
-				}
-				else
-				{
-					int w = TextRenderer.MeasureText(tab.Text ?? "", Font).Width + 12;
-					headers[tab] = new Rectangle(at, 0, w, HeaderHeight);
-					at += w;
-				}
+				int length = TextRenderer.MeasureText(tab.Text ?? "", Font).Width + 12;
+				headers[tab] = LeftTabs ? new Rectangle(0, at, HeaderHeight, length) : new Rectangle(at, 0, length, HeaderHeight);
+				at += length;
 			}
 			return headers;
 		}
@@ -251,12 +242,7 @@ namespace Infragistics.Win.UltraWinTabControl
 		private Rectangle PageBounds()
 		{
 			if (LeftTabs)
-			{
-				int width = 0;
-				foreach (Rectangle r in Headers().Values)
-					width = Math.Max(width, r.Right);
-				return new Rectangle(width + 1, 1, Math.Max(Width - width - 2, 0), Math.Max(Height - 2, 0));
-			}
+				return new Rectangle(HeaderHeight + 1, 1, Math.Max(Width - HeaderHeight - 2, 0), Math.Max(Height - 2, 0));
 			return new Rectangle(1, HeaderHeight + 1, Math.Max(Width - 2, 0), Math.Max(Height - HeaderHeight - 2, 0));
 		}
 
@@ -290,9 +276,18 @@ namespace Infragistics.Win.UltraWinTabControl
 				bool isSelected = header.Key == selected;
 				e.Graphics.FillRectangle(isSelected ? SystemBrushes.Window : SystemBrushes.Control, r);
 				e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
+				GraphicsState state = e.Graphics.Save();
+				if (LeftTabs)
+				{
+					// text running upwards: turn the header on its side and draw into it
+					e.Graphics.TranslateTransform(r.X, r.Bottom);
+					e.Graphics.RotateTransform(-90);
+					r = new Rectangle(0, 0, r.Height, r.Width);
+				}
 				TextRenderer.DrawText(e.Graphics, header.Key.Text ?? "", isSelected ? boldFont : Font, r,
 					header.Key.Enabled ? SystemColors.ControlText : SystemColors.GrayText,
 					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+				e.Graphics.Restore(state);
 			}
 		}
 
