@@ -1158,10 +1158,9 @@ namespace SolvoRio.eManifest.OceanBL
                     // update failed.
                     respctCtr++;
                     // The completeness check runs after both updates, so it sees the values just
-                    // saved. The result of the MASTER_JOB update is not checked.
-                    if (IsMandatoryOBLEntriesCompleted(sJobNo))
+                    // saved. A job counts as complete only when the MASTER_JOB update succeeds.
+                    if (IsMandatoryOBLEntriesCompleted(sJobNo) && sql.ExecuteNonQuery("UPDATE MASTER_JOB SET IsComplete = 1 WHERE Job_No = '" + SqlText(sJobNo) + "'"))
                     {
-                        sql.ExecuteNonQuery("UPDATE MASTER_JOB SET IsComplete = 1 WHERE Job_No = '" + SqlText(sJobNo) + "'");
                         completeCtr++;
                         completeJobs.Append(sJobNo + "\n");
                         row.Cells["Complete"].Value = 1;
@@ -1186,8 +1185,7 @@ namespace SolvoRio.eManifest.OceanBL
 
         /// <summary>
         /// Checks every mandatory OBL field for one job under manifest 'M' and returns true only if
-        /// none is empty. It also returns true when OpenRelatedTables fails, because
-        /// completeEntries starts true and no check runs.
+        /// none is empty. It returns false when OpenRelatedTables fails, because then no check runs.
         /// </summary>
         private bool IsMandatoryOBLEntriesCompleted(string JobNo)
         {
@@ -1341,7 +1339,9 @@ namespace SolvoRio.eManifest.OceanBL
                             completeEntries = false;
                     }
                 }
-            }            
+            }
+            else
+                completeEntries = false;
             return completeEntries;
         }
 

@@ -127,7 +127,7 @@ namespace SolvoRio.eManifest.OceanBL
 			bool blRetVal = sql.OpenSCNList("");
 			if (!blRetVal) MessageBox.Show(sql.GetErrorMsg);
 
-			blRetVal = sql.OpenTempOBLList("WHERE (b.SCN_No = NULL OR b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = NULL OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = '' OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station = NULL OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND  b.Station = ''");
+			blRetVal = sql.OpenTempOBLList("WHERE (b.SCN_No IS NULL OR b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator IS NULL OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = '' OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station IS NULL OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND  b.Station = ''");
 			if (!blRetVal) MessageBox.Show(sql.GetErrorMsg);
 
 			blRetVal = refsql.OpenCustomStation(dsRef);
@@ -381,9 +381,8 @@ namespace SolvoRio.eManifest.OceanBL
 					}
 
 					//Update IsComplete
-					if (IsMandatoryOBLEntriesCompleted(sJobNo))
+					if (IsMandatoryOBLEntriesCompleted(sJobNo) && sql.ExecuteNonQuery("UPDATE MASTER_JOB SET IsComplete = 1 WHERE Job_No = '" + SqlQuote(sJobNo) + "'"))
 					{
-						sql.ExecuteNonQuery("UPDATE MASTER_JOB SET IsComplete = 1 WHERE Job_No = '" + SqlQuote(sJobNo) + "'");
 						intComplete++;
 						sb.Append(sJobNo + "\n");
 					}
@@ -444,6 +443,7 @@ namespace SolvoRio.eManifest.OceanBL
 				txtNationality.Text = dlg.sSelected[3].Trim();
 				txtShipFlag.Text = dlg.sSelected[2].Trim();
 			}
+			dlg.Dispose();
 		}
 
 
@@ -457,6 +457,7 @@ namespace SolvoRio.eManifest.OceanBL
 				cmbCustomStation.Text = dlg.sSelected[0].Trim();
 				lblCustomStation.Text = dlg.sSelected[1].Trim();
 			}
+			dlg.Dispose();
 		}
 
 		private void btnPortOperator_Click(object sender, System.EventArgs e)
@@ -469,6 +470,7 @@ namespace SolvoRio.eManifest.OceanBL
 				cmbPort.Text = dlg.sSelected[0].Trim();
 				lblPortOperator.Text = dlg.sSelected[1].Trim();
 			}
+			dlg.Dispose();
 		}
 
 
@@ -490,6 +492,7 @@ namespace SolvoRio.eManifest.OceanBL
 				lblVesselID.Text = dlg.sSelected[4];
 				cmbPort.Text = dlg.sSelected[8];
 			}
+			dlg.Dispose();
 		}
 
 		/// <summary>
@@ -576,7 +579,7 @@ namespace SolvoRio.eManifest.OceanBL
 			{
 				string sVesselID = txtVesselID.Text.Trim();
 
-				DataRow[] rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + sVesselID + "'");
+				DataRow[] rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + SqlQuote(sVesselID) + "'");
 				if (rows.Length == 0)
 				{
 					MessageBox.Show("Invalid Vessel ID", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -607,7 +610,7 @@ namespace SolvoRio.eManifest.OceanBL
 			{
 				string sVesselID = txtVesselIDFilter.Text.Trim();
 
-				DataRow[] rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + sVesselID + "'");
+				DataRow[] rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + SqlQuote(sVesselID) + "'");
 				if (rows.Length == 0)
 				{
 					MessageBox.Show("Invalid Vessel ID", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -655,7 +658,7 @@ namespace SolvoRio.eManifest.OceanBL
 		{
 			string sVesselID = txtVesselID.Text.Trim();
 
-			DataRow[] rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + sVesselID + "'");
+			DataRow[] rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + SqlQuote(sVesselID) + "'");
 			if (rows.Length != 0)
 			{
 				DataRow row = rows[0];
@@ -706,7 +709,7 @@ namespace SolvoRio.eManifest.OceanBL
 		{
 			string sSCNNo = txtSCNNo.Text.Trim();
 
-			DataRow[] rows = sql.dsUser.Tables["SCNLIST"].Select("SCN_NO = '" + sSCNNo + "'");
+			DataRow[] rows = sql.dsUser.Tables["SCNLIST"].Select("SCN_NO = '" + SqlQuote(sSCNNo) + "'");
 			if (rows.Length == 0)
 			{
 				MessageBox.Show("Invalid SCN No.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -716,9 +719,9 @@ namespace SolvoRio.eManifest.OceanBL
 		}
 
 		/// <summary>
-		/// Returns true unless some required field is blank. It checks the job's manifest rows in
-		/// RELATEDTB and the party rows in RELATEDTB1. Party types other than 1, 2, 3, 6 and 9 are
-		/// not checked.
+		/// Returns true unless some required field is blank or the job's rows cannot be read. It
+		/// checks the job's manifest rows in RELATEDTB and the party rows in RELATEDTB1. Party types
+		/// other than 1, 2, 3, 6 and 9 are not checked.
 		/// </summary>
 		private bool IsMandatoryOBLEntriesCompleted(string JobNo)
 		{
@@ -794,6 +797,8 @@ namespace SolvoRio.eManifest.OceanBL
 						}
 				}
 			}
+			else
+				blReturn = false;
 
 			return blReturn;
 		}
@@ -818,13 +823,13 @@ namespace SolvoRio.eManifest.OceanBL
 				sWhere = sWhere.Substring(0, sWhere.Length - 4);
 				// The base clause is wrapped in parentheses so that the filter is ANDed with the
 				// whole clause, not only with its last OR term.
-				sCondition = "WHERE ((b.SCN_No = NULL OR b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = NULL OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = '' OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station = NULL OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station = '') AND " + sWhere;
+				sCondition = "WHERE ((b.SCN_No IS NULL OR b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator IS NULL OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = '' OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station IS NULL OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station = '') AND " + sWhere;
 			}
 			else
-				sCondition = "WHERE (b.SCN_No = NULL OR b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = NULL OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = '' OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station = NULL OR (b.SCN_No = NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station = ''";
+				sCondition = "WHERE (b.SCN_No IS NULL OR b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator IS NULL OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Port_Operator = '' OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station IS NULL OR (b.SCN_No IS NULL) OR (b.SCN_No = '') OR (a.IsComplete <> 1) AND b.Station = ''";
 
 			bool blRetVal = sql.OpenTempOBLList(sCondition);
-			if (!blRetVal)
+			if (blRetVal)
 			{
 				//Load Grid
 				ugOBLList.DataSource = sql.dsUser.Tables["TempOBLList"];
@@ -841,6 +846,7 @@ namespace SolvoRio.eManifest.OceanBL
 			{
 				txtVesselIDFilter.Text = dlg.sSelected[0].Trim();
 			}
+			dlg.Dispose();
 		}
 
 		private void btnDest_Click(object sender, EventArgs e)
@@ -858,6 +864,7 @@ namespace SolvoRio.eManifest.OceanBL
 				lblDest.Text = dlg.sSelected[1];
 				txtDest.Text = dlg.sSelected[0];
 			}
+			dlg.Dispose();
 		}
 
 		private void txtDest_Validating(object sender, EventArgs e)
@@ -868,7 +875,7 @@ namespace SolvoRio.eManifest.OceanBL
 
 				// The grid's destination column takes its value from this PORT code. The label
 				// keeps the matching description, which is saved as Dest_PortDesc.
-				DataRow[] rows = dsRef.Tables["PORT"].Select("Code='" + sDest + "'");
+				DataRow[] rows = dsRef.Tables["PORT"].Select("Code='" + SqlQuote(sDest) + "'");
 				if (rows.Length == 0)
 				{
 					MessageBox.Show("Invalid Destinantion Code", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

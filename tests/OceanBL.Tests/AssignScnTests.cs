@@ -127,6 +127,16 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					Assert.True(scn.dsRef.Tables[t].Rows.Count > 0, t);
 				Assert.False(Get<Control>(form, "txtDest").Visible);
 
+				// a bill whose SCN is NULL misses one too, when the screen opens and on Find
+				foreach (OBLXml.OceanBL x in new[] { a, b })
+					Scalar(sql, "update SHIPMENT set SCN_No = NULL where Job_No=@job", x.JobNo);
+				using (Form again = Program.CreateForm("assignscn", db.Connection))
+				{
+					again.Show();
+					ScreenDriver.Pump();
+					Assert.Contains(a.JobNo, Jobs(again));
+				}
+
 				Type(form, "txtVesselIDFilter", "NOSUCH", "txtVoyNoFilter");
 				Assert.Equal(new[] { "Invalid Vessel ID" }, ScreenDriver.Messages);
 				Assert.Equal("", Get<Control>(form, "txtVesselIDFilter").Text);
@@ -136,6 +146,9 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 				Get<Button>(form, "btnFind").PerformClick();
 				Assert.Contains(b.JobNo, Jobs(form));
 				Assert.DoesNotContain(a.JobNo, Jobs(form));
+				Get<Control>(form, "txtVesselIDFilter").Text = Get<Control>(form, "txtVoyNoFilter").Text = "";
+				Get<Button>(form, "btnFind").PerformClick();
+				Assert.Contains(a.JobNo, Jobs(form));
 			}, a, b, done);
 		}
 
