@@ -106,7 +106,7 @@ INSERT INTO CompProfile (roc_no, agent_code, name, addr1, addr2, addr3, state, t
 		'manifest@oceanic.example', 'AHMAD', 'S', 'OCEANIC01', '', '', 'Nt+svQdE4+aeRHGHlgoXlA==');
 
 -- ---------------------------------------------------------------------------------------------
--- Ship calls: VAN_SCN with its shipment and vessel rows (same JOB_NO); the trader of a call is
+-- Ship calls: VAN_SCN with its shipment, vessel and SCN rows (same JOB_NO); the trader of a call is
 -- looked up by SCN number and type '4' (frmOBL), so VAN_TRD.Job_No holds the SCN number.
 -- ---------------------------------------------------------------------------------------------
 
@@ -136,9 +136,9 @@ INSERT INTO VAN_TRD (Job_No, Type, Trd_Code, Name, Address1, Address2, Address3,
 
 INSERT INTO SCN (JOB_NO, SCN_NO, Station, ETA, ETD, Nationality, ShipFlag, Load_Port, Discharge_Port, Dest_Port,
 	Transhipment_Port) VALUES
-	('S00001', 'S00001', 'B10', CURDATE() + INTERVAL 2 DAY, CURDATE() + INTERVAL 3 DAY, 'SG', 'SG', 'SGSIN', 'MYPKG', 'MYPKG', ''),
-	('S00002', 'S00002', 'B10', CURDATE() + INTERVAL 4 DAY, CURDATE() + INTERVAL 5 DAY, 'MY', 'MY', 'CNSHA', 'MYPKG', 'MYPKG', ''),
-	('S00003', 'S00003', 'P10', CURDATE() + INTERVAL 6 DAY, CURDATE() + INTERVAL 7 DAY, 'LR', 'LR', 'JPTYO', 'MYBWH', 'MYBWH', '');
+	('S250101001', 'S00001', 'B10', CURDATE() + INTERVAL 2 DAY, CURDATE() + INTERVAL 3 DAY, 'SG', 'SG', 'SGSIN', 'MYPKG', 'MYPKG', ''),
+	('S250101002', 'S00002', 'B10', CURDATE() + INTERVAL 4 DAY, CURDATE() + INTERVAL 5 DAY, 'MY', 'MY', 'CNSHA', 'MYPKG', 'MYPKG', ''),
+	('S250101003', 'S00003', 'P10', CURDATE() + INTERVAL 6 DAY, CURDATE() + INTERVAL 7 DAY, 'LR', 'LR', 'JPTYO', 'MYBWH', 'MYBWH', '');
 
 -- ---------------------------------------------------------------------------------------------
 -- Bills: three new (01P) and one sent (01S), opened in the last days

@@ -1650,6 +1650,39 @@ namespace SolvoRio.eManifest.OceanBL
 			}
 		}//SetVAN_SCNCmdParameter
 
+		// The ship call details of an SCN job (its SCN row, read by OpenSCNMaintenance) are replaced by these
+		public bool UpdateSCN(string JobNo, string SCNNo, string Station, object ETA, object ETD, string Nationality, string ShipFlag,
+			string LoadPort, string DischargePort, string DestPort, string TranshipmentPort)
+		{
+			SqlCommand cmd = new SqlCommand("DELETE FROM SCN WHERE JOB_NO = @JOB_NO", GetConnection);
+			cmd.Parameters.Add(new SqlParameter("@JOB_NO", System.Data.SqlDbType.NVarChar, 14)).Value = JobNo;
+			cmd.Parameters.Add(new SqlParameter("@SCN_NO", System.Data.SqlDbType.NVarChar, 6)).Value = SCNNo;
+			cmd.Parameters.Add(new SqlParameter("@Station", System.Data.SqlDbType.NVarChar, 3)).Value = Station;
+			cmd.Parameters.Add(new SqlParameter("@ETA", System.Data.SqlDbType.DateTime, 8)).Value = ETA == null ? DBNull.Value : ETA;
+			cmd.Parameters.Add(new SqlParameter("@ETD", System.Data.SqlDbType.DateTime, 8)).Value = ETD == null ? DBNull.Value : ETD;
+			cmd.Parameters.Add(new SqlParameter("@Nationality", System.Data.SqlDbType.NVarChar, 2)).Value = Nationality;
+			cmd.Parameters.Add(new SqlParameter("@ShipFlag", System.Data.SqlDbType.NVarChar, 2)).Value = ShipFlag;
+			cmd.Parameters.Add(new SqlParameter("@Load_Port", System.Data.SqlDbType.NVarChar, 5)).Value = LoadPort;
+			cmd.Parameters.Add(new SqlParameter("@Discharge_Port", System.Data.SqlDbType.NVarChar, 5)).Value = DischargePort;
+			cmd.Parameters.Add(new SqlParameter("@Dest_Port", System.Data.SqlDbType.NVarChar, 5)).Value = DestPort;
+			cmd.Parameters.Add(new SqlParameter("@Transhipment_Port", System.Data.SqlDbType.NVarChar, 5)).Value = TranshipmentPort;
+
+			bool lbReturn = false;
+			try
+			{
+				cmd.ExecuteNonQuery();
+				cmd.CommandText = "INSERT INTO SCN (JOB_NO, SCN_NO, Station, ETA, ETD, Nationality, ShipFlag, Load_Port, Discharge_Port, Dest_Port, Transhipment_Port) " +
+					"VALUES (@JOB_NO, @SCN_NO, @Station, @ETA, @ETD, @Nationality, @ShipFlag, @Load_Port, @Discharge_Port, @Dest_Port, @Transhipment_Port)";
+				cmd.ExecuteNonQuery();
+				lbReturn = true;
+			}
+			catch (Exception e)
+			{
+				SetErrorMsg = e.Message;
+			}
+			return lbReturn;
+		}//UpdateSCN
+
 		public bool UpdateVEHICLEMASTER(string EditMode, OBLXml.OceanBL oblxml)
 		{
 			SqlCommand cmd = new SqlCommand();

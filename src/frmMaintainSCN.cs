@@ -97,6 +97,11 @@ namespace SolvoRio.eManifest.OceanBL
 		/// </summary>
 		private void btnEdit_Click(object sender, System.EventArgs e)
 		{	
+			if (ugOBLList.ActiveRow == null)
+			{
+				MessageBox.Show("No Record Selected!","Edit Record",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+				return;
+			}
 			EnableControls();
 			bNew = false;
 			bEdit = true;
@@ -216,8 +221,8 @@ namespace SolvoRio.eManifest.OceanBL
 
 		/// <summary>
 		/// Writes the editor fields into the SCN table and pushes the change through the VAN_SCN
-		/// adapter. Returns false only when the update fails; an empty SCN No. on a new record
-		/// shows a message but still returns true.
+		/// adapter. Returns false when the update fails, and when a new record has an empty SCN No.
+		/// or gets no job number.
 		/// </summary>
 		private bool SaveRecord()
 		{
@@ -239,13 +244,18 @@ namespace SolvoRio.eManifest.OceanBL
 				dr = sql.dsUser.Tables["SCN"].NewRow();
 				
 				if (txtSCNNo.Text.Equals(""))
+				{
 					MessageBox.Show("SCN No. is not allowed to be emptied !", "Save Record", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					success = false;
+				}
 				else
 				{
 					dr["SYSTEM_ID"]				= systemID;
 					// The job number is drawn before the row is added, so the counter has already
 					// moved even if UpdateTable fails afterwards.
 					dr["JOB_NO"]				= GetSCN_JobNo_FrRunningNo();
+					if (dr["JOB_NO"].Equals(""))
+						return false;
 					dr["SCN_NO"]				= txtSCNNo.Text.Trim();
 				    dr["VesselID"]				= txtVesselID.Text.Trim();
 					dr["VesselName"]			= lblVesselID.Text.Trim();
@@ -472,11 +482,14 @@ namespace SolvoRio.eManifest.OceanBL
 			string Job_SCNNo = "";
 			string dateFormat= DateTime.Today.ToString("yyMMdd");
 	
+			// When the running-number table is not loaded the method returns an empty string, and
+			// the new row is not saved.
 			if(!sql.OpenSCN_JobNo())
+			{
 				MessageBox.Show(sql.GetErrorMsg);
+				return Job_SCNNo;
+			}
 
-			// When the running-number table was not loaded the method returns an empty string, and
-			// the new row is saved with an empty job number.
 			if(sql.dsUser.Tables.Contains("SCN_JobNo"))
 			{
 				dra = sql.dsUser.Tables["SCN_JobNo"].Select();
@@ -507,15 +520,19 @@ namespace SolvoRio.eManifest.OceanBL
 				SCN_NewNo = SCN_JobNo+1;
 
                 // The new counter value is written back here, after the number has been built from
-                // the value just read.
-                sql.ExecuteNonQuery("UPDATE RunningNo SET SCN_JobNo = " + SCN_NewNo );
+                // the value just read; a number whose counter was not moved on is not used.
+                if (!sql.ExecuteNonQuery("UPDATE RunningNo SET SCN_JobNo = " + SCN_NewNo ))
+                {
+                    MessageBox.Show(sql.GetErrorMsg);
+                    Job_SCNNo = "";
+                }
 			}
 			return Job_SCNNo;
 				
 		}
 
 		/// <summary>
-		/// Editor fields are filled from the grid only on click, not when the active row changes by
+		/// Editor fields are filled from the grid on a click, and when the active row changes by
 		/// keyboard.
 		/// </summary>
 		private void ugOBLList_Click(object sender, System.EventArgs e)
@@ -836,6 +853,7 @@ namespace SolvoRio.eManifest.OceanBL
 			this.ugOBLList.Size = new System.Drawing.Size(714, 352);
 			this.ugOBLList.TabIndex = 271;
 			this.ugOBLList.Click += new System.EventHandler(this.ugOBLList_Click);
+			this.ugOBLList.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.ugOBLList_Click);
 			this.ugOBLList.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.ugOBLList_InitializeLayout);
 			// 
 			// gbButton

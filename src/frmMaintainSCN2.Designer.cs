@@ -141,6 +141,11 @@ namespace SolvoRio.eManifest.OceanBL
 
 		private void btnEdit_Click(object sender, System.EventArgs e)
 		{
+			if (ugOBLList.ActiveRow == null)
+			{
+				MessageBox.Show("No Record Selected!","Edit Record",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				return;
+			}
 			EnableControls();
 			bNew = false;
 			bEdit = true;
@@ -265,6 +270,8 @@ namespace SolvoRio.eManifest.OceanBL
 
                 dr["SYSTEM_ID"] = sSystemID;
                 dr["JOB_NO"] = GetSCN_JobNo_FrRunningNo();
+                if (dr["JOB_NO"].Equals(""))
+                    return false;
                 dr["SCN_NO"] = this.txtSCNNo.Text.Trim();
                 
                 dr["VesselID"] = this.txtVesselID.Text.Trim();
@@ -304,6 +311,14 @@ namespace SolvoRio.eManifest.OceanBL
                     MessageBox.Show(sql.GetErrorMsg);
                     return false;
                 }
+            }
+
+            if (!sql.UpdateSCN(dr["JOB_NO"].ToString(), this.txtSCNNo.Text.Trim(), this.cmbCustStation.Text.Trim(), this.ETA.Value, this.ETD.Value,
+                this.cmbNationality.Text.Trim(), this.cmbShipFlag.Text.Trim(), this.txtLoad.Text.Trim(), this.txtDisch.Text.Trim(), this.txtDest.Text.Trim(), this.txtTrans.Text.Trim())
+                || !sql.OpenSCNMaintenance())
+            {
+                MessageBox.Show(sql.GetErrorMsg);
+                return false;
             }
 
             sql.SetVAN_SCNCmd(); 
@@ -405,8 +420,13 @@ namespace SolvoRio.eManifest.OceanBL
             //Not assign these values in loadgrid because there is problem with linking the transaction tables, just use this way now
             DataTable dt = sql.dsUser.Tables["SCNMaintenance"];
             DataRow[] rows;
-            rows = dt.Select("JOB_NO='" + ugOBLList.ActiveRow.Cells["SCN_NO"].Value.ToString() + "' AND SCN_NO='" + txtSCNNo.Text.ToString() + "'");
+            rows = dt.Select("JOB_NO='" + ugOBLList.ActiveRow.Cells["JOB_NO"].Value.ToString() + "' AND SCN_NO='" + txtSCNNo.Text.Replace("'", "''") + "'");
 
+            // a record without these details shows none, so that its save keeps no other record's
+            cmbCustStation.Text = "";
+            ETA.Value = null;
+            ETD.Value = null;
+            txtLoad.Text = txtDisch.Text = txtDest.Text = txtTrans.Text = "";
 			if (rows.Length>0)
 			{
                 cmbCustStation.Text = rows[0]["Station"].ToString();
@@ -529,7 +549,10 @@ namespace SolvoRio.eManifest.OceanBL
 
             bool success = sql.OpenSCN_JobNo();
             if (!success)
+            {
                 MessageBox.Show(sql.GetErrorMsg);
+                return JobNo;
+            }
 
             if (sql.dsUser.Tables.Contains("SCN_JobNo"))
             {
@@ -554,7 +577,11 @@ namespace SolvoRio.eManifest.OceanBL
 				JobNo = jobPrefix + dtToday + stringValue;
 				nextValue = currentValue + 1;
 
-                sql.ExecuteNonQuery("UPDATE RunningNo SET SCN_JobNo = " + nextValue);
+                if (!sql.ExecuteNonQuery("UPDATE RunningNo SET SCN_JobNo = " + nextValue))
+                {
+                    MessageBox.Show(sql.GetErrorMsg);
+                    JobNo = "";
+                }
             }
 
             return JobNo;
@@ -611,7 +638,7 @@ namespace SolvoRio.eManifest.OceanBL
 			{
 				string sVesselID = txtVesselID.Text.Trim();
 
-				DataRow[] rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + sVesselID + "'"); 
+				DataRow[] rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + sVesselID.Replace("'", "''") + "'"); 
 				if (rows.Length == 0)
 				{
 					MessageBox.Show("Invalid Vessel ID", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -723,7 +750,7 @@ namespace SolvoRio.eManifest.OceanBL
 					string sVesselID = txtVesselID.Text.Trim();
 
                     DataRow[] rows = null;
-                    rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + sVesselID + "'");
+                    rows = dsRef.Tables["ALLVESSELID"].Select("VSL_ID = '" + sVesselID.Replace("'", "''") + "'");
 
                     if (rows.Length > 0)
                     {
@@ -832,7 +859,7 @@ namespace SolvoRio.eManifest.OceanBL
 			string sDesc = "";
 			try
 			{
-				DataRow[] rows = dsRef.Tables["PORT"].Select("code='" + code + "'"); 
+				DataRow[] rows = dsRef.Tables["PORT"].Select("code='" + code.Replace("'", "''") + "'"); 
 				if (rows.Length > 0)
 					sDesc = rows[0]["description"].ToString();
 			}
@@ -2024,6 +2051,7 @@ namespace SolvoRio.eManifest.OceanBL
 			this.ugOBLList.Size = new System.Drawing.Size(911, 303);
 			this.ugOBLList.TabIndex = 271;
 			this.ugOBLList.Click += new System.EventHandler(this.ugOBLList_Click);
+			this.ugOBLList.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.ugOBLList_Click);
 			this.ugOBLList.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.ugOBLList_InitializeLayout);
 			// 
 			// gbButton

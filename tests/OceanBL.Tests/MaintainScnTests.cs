@@ -14,8 +14,8 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 	{
 		const string Vsl = "QZVSL01", Opr = "QZOPR", Stn = "QZ1", Cty = "QZ", Port = "QZTST";
 		readonly DbFixture db;
-		readonly string job = DbFixture.NewJob();
-		readonly string scn, newScn;
+		readonly string job = DbFixture.NewJob(), job2 = DbFixture.NewJob();
+		readonly string scn, newScn, scn2;
 		readonly int running;
 		readonly Form form;
 
@@ -24,6 +24,7 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			this.db = db;
 			scn = "QZ" + job.Substring(10);
 			newScn = "QN" + job.Substring(10);
+			scn2 = "QY" + job2.Substring(10);
 			Clean();
 			Exec("INSERT INTO VESSEL (VSL_ID, VSL_DESC, VSL_NAT, VSL_FLAG, VSL_GRT, VSL_GRT_CODE, VSL_NRT, VSL_NRT_CODE) VALUES (@p0, 'QZ STAR', @p1, @p1, 12345.5, 'GT', 6789, 'NT')", Vsl, Cty);
 			Exec("INSERT INTO PORTOPR (Code, Desc1) VALUES (@p0, 'QZ OPERATOR')", Opr);
@@ -31,6 +32,8 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			Exec("INSERT INTO COUNTRY (Code, Description) VALUES (@p0, 'QZLAND')", Cty);
 			Exec("INSERT INTO PORT (Code, Description, Country) VALUES (@p0, 'QZ PORT', @p1)", Port, Cty);
 			Exec("INSERT INTO VAN_SCN (SYSTEM_ID, JOB_NO, SCN_NO, VesselID, VesselName, Voyage_No, Port_Operator, Port_OperatorDesc) VALUES ('EME', @p0, @p1, @p2, 'QZ STAR', 'V1', @p3, 'QZ OPERATOR')", job, scn, Vsl, Opr);
+			Exec("INSERT INTO VAN_SCN (SYSTEM_ID, JOB_NO, SCN_NO, VesselID, VesselName, Voyage_No, Port_Operator, Port_OperatorDesc) VALUES ('EME', @p0, @p1, @p2, 'QZ STAR', 'V7', @p3, 'QZ OPERATOR')", job2, scn2, Vsl, Opr);
+			Exec("INSERT INTO SCN (JOB_NO, SCN_NO, Station, ETA, Nationality, ShipFlag, Load_Port, Discharge_Port, Dest_Port, Transhipment_Port) VALUES (@p0, @p1, @p2, '2025-03-04', @p3, @p3, @p4, @p4, @p4, '')", job, scn, Stn, Cty, Port);
 			running = Convert.ToInt32(Scalar("SELECT SCN_JobNo FROM RunningNo"));
 			ScreenDriver.Reset();
 			form = Program.CreateForm("maintainscn", db.Connection);
@@ -47,7 +50,8 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 
 		void Clean()
 		{
-			Exec("DELETE FROM VAN_SCN WHERE SCN_NO IN (@p0, @p1)", scn, newScn);
+			Exec("DELETE FROM VAN_SCN WHERE SCN_NO IN (@p0, @p1, @p2)", scn, newScn, scn2);
+			Exec("DELETE FROM SCN WHERE SCN_NO IN (@p0, @p1, @p2)", scn, newScn, scn2);
 			Exec("DELETE FROM VESSEL WHERE VSL_ID = @p0", Vsl);
 			Exec("DELETE FROM PORTOPR WHERE Code = @p0", Opr);
 			Exec("DELETE FROM CUSTSTATION WHERE Code = @p0", Stn);
@@ -140,6 +144,8 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 				new[] { "txtSCNNo", "txtVesselID", "txtVoyNo", "cmbPort", "lblVesselID", "lblPortOperator" }.Select(Text));
 			Assert.Equal(new[] { Cty, "QZLAND", Cty, "QZLAND", "12345.5", "GT", "6789", "NT" },
 				new[] { "cmbNationality", "lblNat", "cmbShipFlag", "lblShip", "uGRTTone", "lblGRTTone", "uNRTTone", "lblNRTTone" }.Select(Text));
+			Assert.Equal(new[] { Stn, Port, Port, Port, "" }, new[] { "cmbCustStation", "txtLoad", "txtDisch", "txtDest", "txtTrans" }.Select(Text));
+			Assert.Equal(new DateTime(2025, 3, 4), C<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>("ETA").Value);
 			Assert.Empty(ScreenDriver.Messages);
 		}
 
@@ -162,9 +168,24 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			Assert.Equal(running + 1, Convert.ToInt32(Scalar("SELECT SCN_JobNo FROM RunningNo")));
 		}
 
+		/// <summary>The user moves the active row with the keyboard (an arrow key moves the grid's current cell).</summary>
+		void KeyToRow(string jobNo)
+		{
+			UltraGrid grid = C<UltraGrid>("ugOBLList");
+			DataGridView view = (DataGridView)grid.Controls[0];
+			view.Focus();
+			view.CurrentCell = view.Rows[grid.Rows.Cast<UltraGridRow>().ToList().FindIndex(r => jobNo.Equals(r.Cells["JOB_NO"].Value))].Cells[0];
+			ScreenDriver.Pump();
+		}
+
 		[Fact]
 		public void EditSavesTheChosenRecordAndCancelDropsTheChange()
 		{
+			Click("btnEdit");
+			Assert.Equal(new[] { "No Record Selected!" }, ScreenDriver.Messages);
+			Assert.False(C<Button>("btnSave").Enabled);
+
+			ScreenDriver.Reset();
 			ClickRow(job);
 			Click("btnEdit");
 			C<Control>("txtVoyNo").Text = "V2";
@@ -175,9 +196,23 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			ClickRow(job);
 			Click("btnEdit");
 			C<Control>("txtVoyNo").Text = "V3";
+			Pick("btnTrans", Port);
 			Click("btnSave");
 			Assert.Equal(new[] { "Record has been updated successfully!" }, ScreenDriver.Messages);
 			Assert.Equal("V3", Scalar("SELECT Voyage_No FROM VAN_SCN WHERE JOB_NO = @p0", job));
+			Assert.Equal(string.Join("/", scn, Stn, "2025-03-04", Cty, Cty, Port, Port, Port, Port),
+				Scalar("SELECT CONCAT_WS('/', SCN_NO, Station, DATE(ETA), Nationality, ShipFlag, Load_Port, Discharge_Port, Dest_Port, Transhipment_Port) FROM SCN WHERE JOB_NO = @p0", job));
+
+			// the record the keyboard moved to is the one edited, with its own details
+			ScreenDriver.Reset();
+			ClickRow(job);
+			KeyToRow(job2);
+			Click("btnEdit");
+			Click("btnSave");
+			Assert.Equal(new[] { "Record has been updated successfully!" }, ScreenDriver.Messages);
+			Assert.Equal(scn2 + "/V7", Scalar("SELECT CONCAT_WS('/', SCN_NO, Voyage_No) FROM VAN_SCN WHERE JOB_NO = @p0", job2));
+			Assert.Equal(scn + "/V3", Scalar("SELECT CONCAT_WS('/', SCN_NO, Voyage_No) FROM VAN_SCN WHERE JOB_NO = @p0", job));
+			Assert.Equal(string.Join("/", scn2, Cty, Cty, "", ""), Scalar("SELECT CONCAT_WS('/', SCN_NO, Nationality, ShipFlag, Station, Load_Port) FROM SCN WHERE JOB_NO = @p0", job2));
 		}
 
 		[Fact]
