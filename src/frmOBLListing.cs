@@ -628,7 +628,7 @@ namespace SolvoRio.eManifest.OceanBL
 					ugOBLList.DataSource=sql.dsUser.Tables["OBLList"];
 					ugOBLList.DataBind();
 					// Fresh data starts with every Select cell false instead of DBNull. DelRecord
-					// compares the cell with Equals(true), and the "Select=1" filter depends on
+					// compares the cell with Equals(true), and the "Select=true" filter depends on
 					// real boolean values.
 					deSelectAll();
 				}
@@ -889,9 +889,9 @@ namespace SolvoRio.eManifest.OceanBL
 			try
 			{
 				DataRow[] rows;
-				// "Select=1" counts ticked rows in the DataTable. DelRecord walks the grid rows
+				// "Select=true" counts ticked rows in the DataTable. DelRecord walks the grid rows
 				// instead, so the two agree only while the grid is bound to this same table.
-				rows=sql.dsUser.Tables["OBLList"].Select("Select=1");
+				rows=sql.dsUser.Tables["OBLList"].Select("Select=true");
 				if (!rows.Length.Equals(0))
 				{
 					if (MessageBox.Show("Do you want to delete this " + rows.Length.ToString() + " Job(s)?", "eManifest Enterprise", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) 
@@ -1182,10 +1182,16 @@ namespace SolvoRio.eManifest.OceanBL
 				FileStream fsIn1 = new FileStream("SCN.xml",FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
 				// DTD processing is ignored and no resolver is set, so the XML cannot pull in
 				// outside entities while it is read.
-				using (System.Xml.XmlReader xmlIn = System.Xml.XmlReader.Create(fsIn1, new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Ignore, XmlResolver = null }))
-					dsXml.ReadXml(xmlIn);
-				fsIn1.Close();
-				frmLU.FillList("Ship Call No",dsXml.Tables["SCNINFO"],"","SCN_NO,VSL_ID,VSL_NAME,VOYNO,ETA,ETD","SCN NO,Vessel ID,Vessel Name,Voyage No,ETA,ETD","70,70,70,70,70,70,70,70,70,70",",");
+				try
+				{
+					using (System.Xml.XmlReader xmlIn = System.Xml.XmlReader.Create(fsIn1, new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Ignore, XmlResolver = null }))
+						dsXml.ReadXml(xmlIn);
+				}
+				finally
+				{
+					fsIn1.Close();
+				}
+				frmLU.FillList("Ship Call No",dsXml.Tables["SCNINFO"],"","SCN_NO,VSL_ID,VSL_NAME,VOYNO,ETA,ETD","SCN NO,Vessel ID,Vessel Name,Voyage No,ETA,ETD","70,70,70,70,70,70",",");
 				frmLU.ShowDialog();
 				if (frmLU.bSelect)
 				{
