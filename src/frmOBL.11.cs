@@ -155,7 +155,7 @@ namespace SolvoRio.eManifest.OceanBL
             if (res)
             {
                 res = SaveEqpmMasterXML();
-                if (!res) res = false;
+                if (!res) return false;
 
                 if (sql.UpdateEQPMMASTER(mode, oblxml))
                 {
@@ -199,16 +199,13 @@ namespace SolvoRio.eManifest.OceanBL
             int iCount = 0;
             if (sql.ExcuteScalarInt(strSQL, ref iCount))
             {
-                // The duplicate count is only acted on when the label reads "Edit". In that case a
+                // In "New" mode any existing row is a duplicate. When the label reads "Edit", a
                 // count of 1 is the row being edited, so only more than one match is rejected.
-                if (lblModeCont.Text.Trim() == "Edit")
+                if (lblModeCont.Text.Trim() == "Edit" ? iCount > 1 : iCount > 0)
                 {
-                    if (iCount > 1)
-                    {
-                        MessageBox.Show("Container already exist");
-                        txtEqNo.Focus();
-                        res = false;
-                    }
+                    MessageBox.Show("Container already exist");
+                    txtEqNo.Focus();
+                    res = false;
                 }
             }
             return res;
@@ -257,9 +254,10 @@ namespace SolvoRio.eManifest.OceanBL
             }
             catch (Exception ex)
             {
-                // Exceptions are reported to the user, but the method still returns true, so the
-                // save goes on with whatever fields had been set before the failure.
+                // Exceptions are reported to the user, and the method returns false, so nothing is
+                // saved with fields left from before the failure.
                 MessageBox.Show(ex.Message + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -606,7 +604,7 @@ namespace SolvoRio.eManifest.OceanBL
         {
             if (lblModeContrised.Text.Equals("Delete"))
             {
-                SaveEqpmItemMasterXML("Delete");
+                if (!SaveEqpmItemMasterXML("Delete")) return;
                 if (!sql.UpdateEQPMITEMMASTER("DELETE", oblxml))
                     MessageBox.Show(sql.GetErrorMsg);
                 else
@@ -618,7 +616,7 @@ namespace SolvoRio.eManifest.OceanBL
 
             if (lblModeContrised.Text.Equals("Add"))
             {
-                SaveEqpmItemMasterXML("Add");
+                if (!SaveEqpmItemMasterXML("Add")) return;
                 if (!sql.UpdateEQPMITEMMASTER("INSERT", oblxml))
                     MessageBox.Show(sql.GetErrorMsg);
                 else
@@ -661,7 +659,7 @@ namespace SolvoRio.eManifest.OceanBL
             EnableControlContrisedEntry(false);
         }
 
-        private void SaveEqpmItemMasterXML(string Mode)
+        private bool SaveEqpmItemMasterXML(string Mode)
         {
             try
             {
@@ -694,7 +692,9 @@ namespace SolvoRio.eManifest.OceanBL
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + ex.StackTrace);
+                return false;
             }
+            return true;
         }
 
         private void SaveEqpmItemMasterXML()

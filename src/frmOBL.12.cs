@@ -155,10 +155,10 @@ namespace SolvoRio.eManifest.OceanBL
 				DataRow rowDeleteCon = sql.dsUser.Tables["EQPMMASTER"].Rows.Find(pk);
 				try
 				{	rowContainer["Job_No"]			= listEqpm.SelectedValue;
-					// Item_No is the current row count + 1. For example, with 3 item rows the new
-					// one gets 4. If a row was removed earlier, this can repeat an existing
-					// Item_No.
-					rowContainer["Item_No"]			= sql.dsUser.Tables["EQPMITEMMASTER"].Rows.Count + 1;
+					// Item_No is the highest one in use + 1, so it stays unique after a row was
+					// removed. For example, with item rows 1, 2 and 4 the new one gets 5.
+					object oMaxItem = sql.dsUser.Tables["EQPMITEMMASTER"].Compute("MAX(Item_No)", "");
+					rowContainer["Item_No"]			= (oMaxItem == DBNull.Value ? 0 : Convert.ToInt32(oMaxItem)) + 1;
 					rowContainer["Container_no"]	= listEqpm.Text;
 					// The remove happens before the add. If Find found no row, Remove throws, and
 					// the add is skipped along with it.
@@ -173,18 +173,14 @@ namespace SolvoRio.eManifest.OceanBL
 
 		/// <summary>
 		/// Double-click moves a container back from the assigned list to the free list. The item
-		/// row is found by (job, SelectedIndex+1, container), which assumes Item_No equals list
-		/// position + 1. After a middle row is removed, later rows no longer match, Find returns
-		/// null and Remove throws. The catch shows that as a message.
+		/// row is found by (job, Item_No, container) of the selected list entry.
 		/// </summary>
 		private void listEqpmItem_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{	if(e.Clicks == 2)
 			{	DataRow rowDeleteCon = sql.dsUser.Tables["EQPMMASTER"].NewRow();
 				object[] pk = new object[3];
 				pk[0]= listEqpmItem.SelectedValue;
-				// List index 0 maps to Item_No 1, the same 1-based numbering
-				// InsertContrisedDataInTable and listEqpm_MouseDown give with Rows.Count + 1.
-				pk[1]= listEqpmItem.SelectedIndex+1;
+				pk[1]= ((DataRowView)listEqpmItem.SelectedItem)["Item_No"];
 				pk[2] = listEqpmItem.Text;
 				DataRow rowContainer = sql.dsUser.Tables["EQPMITEMMASTER"].Rows.Find(pk);
 				try
@@ -473,7 +469,7 @@ namespace SolvoRio.eManifest.OceanBL
 
 		/// <summary>
 		/// Looks up the vessel by primary key. An unknown ID clears the ID and every field taken
-		/// from it. The Trim is used for the key but not for the DispDesc filters.
+		/// from it. The trimmed ID is used for the key and for the DispDesc filters.
 		/// </summary>
 		private void txtVesselID_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -486,9 +482,9 @@ namespace SolvoRio.eManifest.OceanBL
 				vesselRow=dsRef.Tables["VESSELID"].Rows.Find(pk);
 				if(vesselRow!=null)
 				{
-					lblVID.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID.Text + "'", "VSL_DESC");
-					cmbShipFlag.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID.Text + "'", "VSL_FLAG");
-					cmbNationality.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID.Text + "'", "VSL_NAT");
+					lblVID.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID.Text.Trim() + "'", "VSL_DESC");
+					cmbShipFlag.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID.Text.Trim() + "'", "VSL_FLAG");
+					cmbNationality.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID.Text.Trim() + "'", "VSL_NAT");
 				}
 				else
 				{
@@ -520,9 +516,9 @@ namespace SolvoRio.eManifest.OceanBL
 				vesselRow=dsRef.Tables["VESSELID"].Rows.Find(pk);
 				if(vesselRow!=null)
 				{
-					lblVID2.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID2.Text + "'", "VSL_DESC");
-					cmbShipFlag2.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID2.Text + "'", "VSL_FLAG");
-					cmbNationality2.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID2.Text + "'", "VSL_NAT");
+					lblVID2.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID2.Text.Trim() + "'", "VSL_DESC");
+					cmbShipFlag2.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID2.Text.Trim() + "'", "VSL_FLAG");
+					cmbNationality2.Text = clsStd.DispDesc(dsRef.Tables["VESSELID"], "VSL_ID='" + txtVesselID2.Text.Trim() + "'", "VSL_NAT");
 				}
 				else
 				{

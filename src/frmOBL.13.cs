@@ -32,7 +32,7 @@ namespace SolvoRio.eManifest.OceanBL
 			this.txtVesselID.ReadOnly = bReadOnly;
 			this.cmbNationality.ReadOnly = bReadOnly; 
 			this.cmbShipFlag.ReadOnly = bReadOnly;
-			this.ETA.Enabled = bReadOnly;
+			this.ETA.Enabled = !bReadOnly;
 			this.txtVoyage.ReadOnly = bReadOnly;
 			this.cmbOrigin.ReadOnly = bReadOnly;
 			this.cmbCS.ReadOnly = bReadOnly;
@@ -491,12 +491,13 @@ namespace SolvoRio.eManifest.OceanBL
 			e.Layout.Bands[0].Columns["Description"].Width = 150;		
 		}
 		/// <summary>
-		/// Class E forces package type CN and clears the mandatory shading on the cargo fields. Any
-		/// other class restores the shading and also clears the class and its label.
+		/// Ticked, the empty container sets class E, forces package type CN and clears the
+		/// mandatory shading on the cargo fields. Unticked, it restores the shading and clears the
+		/// class and its label.
 		/// </summary>
 		private void chkMTctnr_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(this.cmbCargoClass.Text=="E")
+			if(this.chkMTctnr.Checked)
 			{
 				this.cmbPackType.Text="CN";
         this.cmbCargoClass.Text = "E";

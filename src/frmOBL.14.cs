@@ -117,7 +117,7 @@ namespace SolvoRio.eManifest.OceanBL
             if (bRet)
             {
                 if (!SaveVehicleMasterXML())
-                    bRet = false;
+                    return false;
 
                 if (sql.UpdateVEHICLEMASTER(sMode, oblxml))
                 {
@@ -142,9 +142,9 @@ namespace SolvoRio.eManifest.OceanBL
                     bRet = false;
                 }
 
-                // Chassis number is cleared after add or delete so the next entry does not start
-                // with the old one. An edit keeps it.
-                if (!lEditCar)
+                // Chassis number is cleared after a successful add or delete so the next entry does
+                // not start with the old one. An edit keeps it.
+                if (!lEditCar && bRet)
                     txtChasisNo.Text = "";
             }
 
@@ -200,14 +200,13 @@ namespace SolvoRio.eManifest.OceanBL
             nOut = 0;
             if (sql.ExcuteScalarInt(sSQLCmd, ref nOut))
             {
-                if (lblModeCar.Text.Trim() == "Edit")
+                // In "New" mode any existing car with the chassis number is a duplicate; in "Edit"
+                // mode a count of 1 is the car being edited.
+                if (lblModeCar.Text.Trim() == "Edit" ? nOut > 1 : nOut > 0)
                 {
-                    if (nOut > 1)
-                    {
-                        MessageBox.Show("Vehicle already exist");
-                        txtEqNo.Focus();
-                        bRet = false;
-                    }
+                    MessageBox.Show("Vehicle already exist");
+                    txtEqNo.Focus();
+                    bRet = false;
                 }
             }
             return bRet;
@@ -252,6 +251,7 @@ namespace SolvoRio.eManifest.OceanBL
             catch (Exception e1)
             {
                 System.Windows.Forms.MessageBox.Show(e1.Message + e1.StackTrace);
+                return false;
             }
 
             return true;
@@ -422,11 +422,12 @@ namespace SolvoRio.eManifest.OceanBL
         private void btnDup_Click(object sender, System.EventArgs e)
         {
             uRow = ugVehicle.ActiveRow;
-
+            if (uRow == null) return;
 
             string sOldJobNo = uRow.Cells["Job_No"].Value.ToString().Trim();
-            // Item and running numbers must fit in Int16, or the conversion throws.
-            int nItemNo = Convert.ToInt16(lblBilCargo.Text);
+            // Item and running numbers must fit in Int16, or the conversion throws. A blank cargo
+            // item label is item 1, as when the car was saved.
+            int nItemNo = lblBilCargo.Text.Trim() == "" ? 1 : Convert.ToInt16(lblBilCargo.Text);
             int nResumeNo = Convert.ToInt16(uRow.Cells["RunningNo"].Value.ToString().Trim());
             
             frmDuplicateVeh f2 = new frmDuplicateVeh();
@@ -559,9 +560,10 @@ namespace SolvoRio.eManifest.OceanBL
         {
             int n = 1;
             oblxml.JobInfo.JobNo = txtJobNo.Text;
-            oblxml.Item.ItemNo = Convert.ToInt32(lblBilCargo.Text);
+            // A blank cargo item label is item 1, as when the cars were saved.
+            oblxml.Item.ItemNo = lblBilCargo.Text.Trim() == "" ? 1 : Convert.ToInt32(lblBilCargo.Text);
             string sWhere;
-            sWhere = " where Job_No='" + txtJobNo.Text.Trim().Replace("'", "''") + "' AND Item_No='" + lblBilCargo.Text.Replace("'", "''") + "'";
+            sWhere = " where Job_No='" + txtJobNo.Text.Trim().Replace("'", "''") + "' AND Item_No='" + oblxml.Item.ItemNo + "'";
             // This reloads the VEHICLE table for this job and item only, so the loop below numbers
             // just this item's cars, in the order the table returns them.
             if (!sql.OpenVehicle(sWhere))
@@ -772,14 +774,14 @@ namespace SolvoRio.eManifest.OceanBL
             // The mode label picks DELETE or INSERT. Any other text sends nothing.
             if (lblModeContrised.Text.Equals("Delete"))
             {
-                SaveEqpmItemMasterXML("Delete");
+                if (!SaveEqpmItemMasterXML("Delete")) return;
 
                 if (!sql.UpdateEQPMITEMMASTER("DELETE", oblxml))
                     MessageBox.Show(sql.GetErrorMsg);
             }
             if (lblModeContrised.Text.Equals("Add"))
             {
-                SaveEqpmItemMasterXML("Add");
+                if (!SaveEqpmItemMasterXML("Add")) return;
 
                 if (!sql.UpdateEQPMITEMMASTER("INSERT", oblxml))
                     MessageBox.Show(sql.GetErrorMsg);

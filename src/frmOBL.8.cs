@@ -49,7 +49,7 @@ namespace SolvoRio.eManifest.OceanBL
             {
                 if (cmbOrigin.Text.Trim().Equals("")) sb.Append("Origin\n");
             }
-            if (txtHeaderCargoDesc.Text.Trim().Equals("")) sb.Append("Cargo Description at Header \n");
+            if (MessageType != "NIL" && txtHeaderCargoDesc.Text.Trim().Equals("")) sb.Append("Cargo Description at Header \n");
             if (txtLoad.Text.Trim().Equals("")) sb.Append("Loading Port\n");
             if (cmbPort.Text.Trim().Equals("")) sb.Append("Port Operator\n");
 

@@ -418,15 +418,21 @@ namespace SolvoRio.eManifest.OceanBL
                 xs.XmlResolver = null;
                 // dsXml is rebuilt on every click, so the list always reflects the current content
                 // of the file.
-                dsXml.ReadXml(System.Xml.XmlReader.Create(fs, xs));
-                fs.Close();
+                try
+                {
+                    dsXml.ReadXml(System.Xml.XmlReader.Create(fs, xs));
+                }
+                finally
+                {
+                    fs.Close();
+                }
                     // The XML list has only six columns, so sSelected indexes 0 to 3 here are
                     // SCN_NO, VSL_ID, VSL_NAME and VOYNO. Unlike the reference path, no customs
                     // station, job number or PSA/SA trader is filled.
                     f.FillList("Ship Call No", dsXml.Tables["SCNINFO"], "",
                         "SCN_NO,VSL_ID,VSL_NAME,VOYNO,ETA,ETD",
                         "SCN NO,Vessel ID,Vessel Name,Voyage No,ETA,ETD",
-                        "70,70,70,70,70,70,70,70,70,70",",");
+                        "70,70,70,70,70,70",",");
                 f.ShowDialog();
 
                 if(f.bSelect){
@@ -503,12 +509,18 @@ namespace SolvoRio.eManifest.OceanBL
 				System.Xml.XmlReaderSettings xs = new System.Xml.XmlReaderSettings();
 				xs.DtdProcessing = System.Xml.DtdProcessing.Ignore;
 				xs.XmlResolver = null;
-				dsXml.ReadXml(System.Xml.XmlReader.Create(fs, xs));
-				fs.Close();
+				try
+				{
+					dsXml.ReadXml(System.Xml.XmlReader.Create(fs, xs));
+				}
+				finally
+				{
+					fs.Close();
+				}
 				f.FillList("Ship Call No", dsXml.Tables["SCNINFO"], "",
 					"SCN_NO,VSL_ID,VSL_NAME,VOYNO,ETA,ETD",
 					"SCN NO,Vessel ID,Vessel Name,Voyage No,ETA,ETD",
-					"70,70,70,70,70,70,70,70,70,70",",");
+					"70,70,70,70,70,70",",");
 				f.ShowDialog();
 
 				if(f.bSelect){

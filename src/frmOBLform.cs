@@ -292,13 +292,13 @@ namespace SolvoRio.eManifest.OceanBL
                         break;
                 }
 
-                traderCode = traderCode.Replace("'", "");
-                traderName = traderName.Replace("'", "");
-                traderAdd1 = traderAdd1.Replace("'", "");
-                traderAdd2 = traderAdd2.Replace("'", "");
-                traderAdd3 = traderAdd3.Replace("'", "");
-                roc_no = roc_no.Replace("'", "");
-                org_type = org_type.Replace("'", "");
+                traderCode = traderCode.Replace("'", "''");
+                traderName = traderName.Replace("'", "''");
+                traderAdd1 = traderAdd1.Replace("'", "''");
+                traderAdd2 = traderAdd2.Replace("'", "''");
+                traderAdd3 = traderAdd3.Replace("'", "''");
+                roc_no = roc_no.Replace("'", "''");
+                org_type = org_type.Replace("'", "''");
 
                 if (!updateStatus)
                 {

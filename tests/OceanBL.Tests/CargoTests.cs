@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -122,6 +123,15 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			return grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
 		}
 
+		void Exec(string sql, params object[] values)
+		{
+			using (SqlCommand cmd = new SqlCommand(sql, db.Connection))
+			{
+				for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+				cmd.ExecuteNonQuery();
+			}
+		}
+
 		/// <summary>How many rows of the job's table meet the condition.</summary>
 		int Count(string table, string condition = "1=1")
 		{
@@ -176,8 +186,10 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 		public void ContainersAreAddedEditedAndDeleted()
 		{
 			NewBill();
+			Exec("INSERT INTO CONSIZE (Code, Description) VALUES (@p0, 'HIGH CUBE')", "L5");
 			using (frmOBL bl = Open())
 			{
+				Exec("DELETE FROM CONSIZE WHERE Code = @p0", "L5");
 				Tab(bl, "uTabMain", 3);
 				UltraGrid grid = Get<UltraGrid>(bl, "ugEquipment");
 				Click(bl, "btnNewCont");
@@ -192,8 +204,13 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 				Raise(bl, "txtEqNo_Leave", EventArgs.Empty);
 				Assert.Equal(new[] { "Container already exist" }, ScreenDriver.Messages);
 				SaveContainer(bl, "ABCU1111111", "SEAL9");
-				Assert.Single(ScreenDriver.Messages);
+				Assert.Equal(new[] { "Container already exist" }, ScreenDriver.Messages);
 				Assert.Equal(2, Count("EQPMMASTER"));
+				// a size that is no number is refused, not saved with the last container's fields
+				Fill(bl, "txtEqNo", "ABCU3333333", "cmbConSize", "L5");
+				Click(bl, "btnSaveCont");
+				Assert.Single(ScreenDriver.Messages);
+				Assert.Equal(0, Count("EQPMMASTER", "Container_No='ABCU3333333'"));
 				Click(bl, "btnCancelCont");
 
 				// edit by double click, and by Enter
@@ -365,12 +382,17 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 				Press(Get<UltraGrid>(bl, "ugCargo"), 0, 1);
 				Tab(bl, "uTabCargo", 2);
 				UltraGrid grid = Get<UltraGrid>(bl, "ugVehicle");
+				// no car to duplicate yet
+				Click(bl, "btnDup");
+				Assert.Empty(ScreenDriver.Messages);
 				Click(bl, "btnNewCar");
 				Assert.Equal("1", Text(bl, "lblRunningNo"));
 				SaveCar(bl, "CH1", "COROLLA");
 				Assert.Equal(new[] { "Update successfully !" }, ScreenDriver.Messages);
 				Assert.Equal("2", Text(bl, "lblRunningNo"));
 				SaveCar(bl, "CH2", "CAMRY");
+				SaveCar(bl, "CH1", "COROLLA");
+				Assert.Equal(new[] { "Vehicle already exist" }, ScreenDriver.Messages);
 				Click(bl, "btnCancelCar");
 				Assert.Equal(new[] { "1", "2" }, Column(grid, "RunningNo"));
 				Assert.Equal(1, Count("VEHICLE", "RunningNo=2 and ChasisNo='CH2' and Model='CAMRY' and CC=1598 and YearMact=2005 and Country='JP'"));
@@ -422,6 +444,16 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 				SaveCar(bl, "CH46", "YARIS");
 				Assert.Equal(new[] { "Vehicle already exceed the limit of 45 cars per item. Please continue in the next item" }, ScreenDriver.Messages);
 				Assert.Equal(45, Count("VEHICLE"));
+
+				// the first deleted after an edit of the cargo item was cancelled (its label blank):
+				// the rest are numbered 1 to 44
+				Click(bl, "btnCancelCar");
+				Click(bl, "btnEditCargo");
+				Click(bl, "btnCancelCargo");
+				Tick(grid, 0);
+				Click(bl, "btnDeleteCar");
+				Assert.Equal(new[] { "Deleted successfully !" }, ScreenDriver.Messages);
+				Assert.Equal(new[] { 44, 1 }, new[] { Count("VEHICLE"), Count("VEHICLE", "RunningNo=44 and ChasisNo='CH45'") });
 			}
 		}
 
@@ -433,6 +465,8 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			{
 				Assert.Equal("New", Text(bl, "lblMode"));
 				Assert.Equal("NIL", Text(bl, "txtOCBL"));
+				// the shipment fields, ETA among them, come from the ship call and are locked
+				Assert.False(Get<Control>(bl, "ETA").Enabled);
 				Fill(bl, "txtJobNo", job, "cmbDeclType", "23", "uCBNilCargoClass", "B", "uNumNilPackageQty", 5,
 					"uNumNilWeight", 100, "uNumNilMeasurement", 2.5);
 				// saved although header fields are blank
