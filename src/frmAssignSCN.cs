@@ -258,7 +258,7 @@ namespace SolvoRio.eManifest.OceanBL
 		/// Applies the form's SCN, voyage, vessel, port operator, station and destination to every
 		/// ticked row. Any of these fields left blank keeps that row's own current value, so rows
 		/// can end up with different values. SCN is the exception and must not be blank.
-		/// Nationality and ShipFlag are always written as typed, even when blank.
+		/// Nationality and ShipFlag follow the vessel: a row that keeps its vessel keeps them too.
 		/// </summary>
 		private void UpdateSelectedRow()
 		{
@@ -326,6 +326,7 @@ namespace SolvoRio.eManifest.OceanBL
 					string sr_sStationName = r.Cells["StationDesc"].Value.ToString();
 					string sr_sDest = r.Cells["dest_port"].Value.ToString();
 					string sr_sDestDesc = r.Cells["dest_portdesc"].Value.ToString();
+					string sNatFlag = "Nationality = '" + SqlQuote(Nationality) + "', ShipFlag = '" + SqlQuote(ShipFlag) + "'";
 
 					if (sVoyNo.Equals("")) sVoyNo = sr_VoyNo;
 					if (sPortOperator.Equals("")) sPortOperator = sr_PortOperator;
@@ -336,6 +337,7 @@ namespace SolvoRio.eManifest.OceanBL
 					{
 						sVesselId = sr_VesselId;
 						sVesselName = sr_VesselName;
+						sNatFlag = "Nationality = Nationality, ShipFlag = ShipFlag";
 					}
 					if (sCustomStation.Equals(""))
 					{
@@ -350,7 +352,7 @@ namespace SolvoRio.eManifest.OceanBL
 
 					if (!SCNNo.Equals(""))
 					{
-						if (sql.ExecuteNonQuery("UPDATE SHIPMENT SET SCN_No = '" + SqlQuote(SCNNo) + "', Voy_No = '" + SqlQuote(sVoyNo) + "', Vessel_ID = '" + SqlQuote(sVesselId) + "', Vessel_Name = '" + SqlQuote(sVesselName) + "', Port_Operator = '" + SqlQuote(sPortOperator) + "', Station = '" + SqlQuote(sCustomStation) + "', StationDesc = '" + SqlQuote(sStationName) + "', Nationality = '" + SqlQuote(Nationality) + "', ShipFlag = '" + SqlQuote(ShipFlag) + "', Dest_PortDesc = '" + SqlQuote(sDestDesc) + "', Dest_Port = '" + SqlQuote(sDest) + "' WHERE Job_No = '" + SqlQuote(sJobNo) + "'"))
+						if (sql.ExecuteNonQuery("UPDATE SHIPMENT SET SCN_No = '" + SqlQuote(SCNNo) + "', Voy_No = '" + SqlQuote(sVoyNo) + "', Vessel_ID = '" + SqlQuote(sVesselId) + "', Vessel_Name = '" + SqlQuote(sVesselName) + "', Port_Operator = '" + SqlQuote(sPortOperator) + "', Station = '" + SqlQuote(sCustomStation) + "', StationDesc = '" + SqlQuote(sStationName) + "', " + sNatFlag + ", Dest_PortDesc = '" + SqlQuote(sDestDesc) + "', Dest_Port = '" + SqlQuote(sDest) + "' WHERE Job_No = '" + SqlQuote(sJobNo) + "'"))
 						{
 							// Unticking a row after its successful update means a second Save does
 							// not write it again. Rows whose update failed stay ticked.

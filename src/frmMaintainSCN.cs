@@ -102,6 +102,8 @@ namespace SolvoRio.eManifest.OceanBL
 				MessageBox.Show("No Record Selected!","Edit Record",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				return;
 			}
+			// the editors show the record being edited, also after a save or cancel cleared them
+			LoadSelectedRecord();
 			EnableControls();
 			bNew = false;
 			bEdit = true;

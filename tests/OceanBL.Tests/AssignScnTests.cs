@@ -214,6 +214,15 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 					Assert.Equal("S00001/V001/VSL01/OCEAN STAR/WP/B10/SG/SG/MYPEN", Scalar(sql, shipment, x.JobNo));
 				Assert.Equal("True", Scalar(sql, Complete, a.JobNo));
 				Assert.Equal("False", Scalar(sql, Complete, b.JobNo));
+
+				// a user-defined SCN with the vessel left blank: the bill keeps its vessel, nationality and flag
+				ScreenDriver.Messages.Clear();
+				Tick(form, b.JobNo);
+				Get<CheckBox>(form, "chkUserDefined").Checked = true;
+				Get<Control>(form, "txtSCNNo").Text = "S00009";
+				Get<Button>(form, "btnSave").PerformClick();
+				Assert.StartsWith("Record(s) Updated Successfully!", ScreenDriver.Messages[0]);
+				Assert.Equal("S00009/VSL01/SG/SG", Scalar(sql, "select concat_ws('/', SCN_No, Vessel_ID, Nationality, ShipFlag) from SHIPMENT where Job_No=@job", b.JobNo));
 			}, a, b);
 		}
 

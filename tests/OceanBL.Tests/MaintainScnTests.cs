@@ -202,6 +202,11 @@ namespace SolvoRio.eManifest.OceanBL.Tests
 			Assert.Equal("V3", Scalar("SELECT Voyage_No FROM VAN_SCN WHERE JOB_NO = @p0", job));
 			Assert.Equal(string.Join("/", scn, Stn, "2025-03-04", Cty, Cty, Port, Port, Port, Port),
 				Scalar("SELECT CONCAT_WS('/', SCN_NO, Station, DATE(ETA), Nationality, ShipFlag, Load_Port, Discharge_Port, Dest_Port, Transhipment_Port) FROM SCN WHERE JOB_NO = @p0", job));
+			// Edit again right after the save, which cleared the editors: the record is shown and kept
+			Click("btnEdit");
+			Assert.Equal("V3", Text("txtVoyNo"));
+			Click("btnSave");
+			Assert.Equal(scn + "/V3", Scalar("SELECT CONCAT_WS('/', SCN_NO, Voyage_No) FROM VAN_SCN WHERE JOB_NO = @p0", job));
 
 			// the record the keyboard moved to is the one edited, with its own details
 			ScreenDriver.Reset();
