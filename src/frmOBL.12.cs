@@ -102,8 +102,8 @@ namespace SolvoRio.eManifest.OceanBL
 		{	DataRow rowContainer = sql.dsUser.Tables["EQPMITEMMASTER"].NewRow();														
 			try
 			{	rowContainer["Job_No"]			= uRowToContrised.Cells["Job_No"].Value;
-				// Same count + 1 numbering as listEqpm_MouseDown. It depends on item rows never
-				// being removed out of order.
+				// Item_No is the row count + 1. It depends on item rows never being removed out of
+				// order.
 				rowContainer["Item_No"]			= sql.dsUser.Tables["EQPMITEMMASTER"].Rows.Count + 1;
 				rowContainer["Container_no"]	= uRowToContrised.Cells["Container_no"].Value;
 				sql.dsUser.Tables["EQPMITEMMASTER"].Rows.Add(rowContainer);			
