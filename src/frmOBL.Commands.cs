@@ -607,18 +607,18 @@ namespace SolvoRio.eManifest.OceanBL
         }
 
         /// <summary>
-        /// Event for checkbox of default values for original BL
+        /// Event for checkbox of default values for the 2nd carrier
         /// </summary>
         private void chkDefault2_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkDefault2.Checked) EnableControltxtOriginal_BLnd(false);
-            else EnableControltxtOriginal_BLnd(true);
+            if (chkDefault2.Checked) EnableControlTextBox2(false);
+            else EnableControlTextBox2(true);
         }
 
         /// <summary>
-        /// enable or disable control of original BL
+        /// enable or disable control of the 2nd carrier
         /// </summary>
-        private void EnableControltxtOriginal_BLnd(bool bEnable)
+        private void EnableControlTextBox2(bool bEnable)
         {
             txtSCN2.Enabled = bEnable;
             btnVesselID2.Enabled = bEnable;
