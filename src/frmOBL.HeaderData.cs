@@ -39,7 +39,7 @@ namespace SolvoRio.eManifest.OceanBL
 				if(cmbOrgType.Value == null)
 					oblxml.LocalTradingPartner.BusinessDtl.OrganizationType.Code = "";
 				else
-					oblxml.LocalTradingPartner.BusinessDtl.OrganizationType.Code = (string)InfraCellValueUtil.GetStringVal(cmbOrgType.Value);
+					oblxml.LocalTradingPartner.BusinessDtl.OrganizationType.Code = InfraCellValueUtil.GetStringVal(cmbOrgType.Value);
 			}
 			if(txtOversea.Text.Trim()!="")
 			{	oblxml.OverseaTradingPartner.Trader.Code = txtOversea.Text.Trim();
@@ -51,7 +51,7 @@ namespace SolvoRio.eManifest.OceanBL
 				if(cmbOrgType.Value == null)
 					oblxml.OverseaTradingPartner.BusinessDtl.OrganizationType.Code = "";
 				else
-					oblxml.OverseaTradingPartner.BusinessDtl.OrganizationType.Code = (string)InfraCellValueUtil.GetStringVal(cmbOrgType.Value);
+					oblxml.OverseaTradingPartner.BusinessDtl.OrganizationType.Code = InfraCellValueUtil.GetStringVal(cmbOrgType.Value);
 			}
 			if(txtSACode.Text.Trim()!="")
 			{	oblxml.SA.Trader.Code = txtSACode.Text.Trim();
@@ -95,7 +95,7 @@ namespace SolvoRio.eManifest.OceanBL
 			oblxml.JobInfo.AgentCode = "";
 			oblxml.JobInfo.UserID = lblUser.Text.Trim();
 			if(!cmbDeclType.Text.Equals(""))
-				oblxml.JobInfo.DeclType.Code  = (string) InfraCellValueUtil.GetStringVal(cmbDeclType.Value);
+				oblxml.JobInfo.DeclType.Code  = InfraCellValueUtil.GetStringVal(cmbDeclType.Value);
 			else
 				oblxml.JobInfo.DeclType.Code= "";
 			
@@ -128,7 +128,7 @@ namespace SolvoRio.eManifest.OceanBL
 			if(cmbOrigin.Text.ToString().Equals(""))
 				oblxml.ShipmentInfo.Origin.Code = "";
 			else
-				oblxml.ShipmentInfo.Origin.Code = (string)cmbOrigin.Value.ToString();
+				oblxml.ShipmentInfo.Origin.Code = cmbOrigin.Value.ToString();
 			oblxml.ShipmentInfo.Origin.Description = lblOrigin.Text;
 			oblxml.Other_Info.Freight_Charges = txtFreight_Charges.Text.Trim();
 			oblxml.Other_Info.Freight_Payable = txtFreight_Payable.Text.Trim();

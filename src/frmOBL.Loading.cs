@@ -78,7 +78,7 @@ namespace SolvoRio.eManifest.OceanBL
 			if(!this.lAdd) this.SetTextDest();
 			// This runs after the mode branches, so its button state replaces the one set in
 			// delete mode.
-			this.EnableControlButton((bool)this.bSent);
+			this.EnableControlButton(this.bSent);
 			// Equals is called on MessageType, so the field must not be null here.
 			if(MessageType.Equals("NIL"))
 			{
