@@ -380,8 +380,7 @@ namespace SolvoRio.eManifest.OceanBL
         {
 
             bool res = true;
-            bool b = sql.OpenOBLList(" where a.Job_No='" + txtJobNo.Text.Trim().Replace("'", "''") + "'");
-            if (!b) return false;
+            if (!sql.OpenOBLList(" where a.Job_No='" + txtJobNo.Text.Trim().Replace("'", "''") + "'")) return false;
             if (sql.dsUser.Tables["OBLList"].Rows.Count > 0) res = false;
 
             return res;

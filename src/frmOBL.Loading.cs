@@ -135,8 +135,7 @@ namespace SolvoRio.eManifest.OceanBL
 					this.txtSACode.Text = this.symnCry.Decrypting(this.dsSCN.Tables["SATRADER"].Rows[0]["agent_code"].ToString());
 					// The name is trimmed before it is decrypted, so padding from a fixed-width
 					// column is removed first.
-					string val = (this.dsSCN.Tables["SATRADER"].Rows[0]["name"].ToString()).Trim();
-					this.txtSAName.Text = this.symnCry.Decrypting(val);
+					this.txtSAName.Text = this.symnCry.Decrypting((this.dsSCN.Tables["SATRADER"].Rows[0]["name"].ToString()).Trim());
 					this.txtSAAdd1.Text = this.dsSCN.Tables["SATRADER"].Rows[0]["addr1"].ToString();
 					this.txtSAAdd2.Text = this.dsSCN.Tables["SATRADER"].Rows[0]["addr2"].ToString();		
 					this.txtSAAdd3.Text = this.dsSCN.Tables["SATRADER"].Rows[0]["addr3"].ToString();		
