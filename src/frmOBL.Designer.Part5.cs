@@ -745,8 +745,8 @@ namespace SolvoRio.eManifest.OceanBL
             this.gb3.TabStop = false;
             this.uTrans.FlatMode = true;
             this.uTrans.Location = new System.Drawing.Point(92, 72);
-            this.uTrans.MaxValue = ((object)(999));
-            this.uTrans.MinValue = ((object)(0));
+            this.uTrans.MaxValue = 999;
+            this.uTrans.MinValue = 0;
             this.uTrans.Name = "uTrans";
             this.uTrans.PromptChar = ' ';
             this.uTrans.Size = new System.Drawing.Size(66, 19);
@@ -759,9 +759,9 @@ namespace SolvoRio.eManifest.OceanBL
             this.uStorage.FlatMode = true;
             this.uStorage.Location = new System.Drawing.Point(92, 28);
             this.uStorage.MaximumSize = new System.Drawing.Size(66, 21);
-            this.uStorage.MaxValue = ((object)(999));
+            this.uStorage.MaxValue = 999;
             this.uStorage.MinimumSize = new System.Drawing.Size(66, 21);
-            this.uStorage.MinValue = ((object)(0));
+            this.uStorage.MinValue = 0;
             this.uStorage.Name = "uStorage";
             this.uStorage.PromptChar = ' ';
             this.uStorage.Size = new System.Drawing.Size(66, 21);
