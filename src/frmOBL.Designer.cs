@@ -454,7 +454,7 @@ namespace SolvoRio.eManifest.OceanBL
             this.label2 = new System.Windows.Forms.Label();
             this.gbButton = new System.Windows.Forms.GroupBox();
             this.ultraWeekView1 = new Infragistics.Win.UltraWinSchedule.UltraWeekView();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl15).SuspendLayout();
+            this.ultraTabPageControl15.SuspendLayout();
             this.gbPSA.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtPSACode)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPSAAgent)).BeginInit();
@@ -469,7 +469,7 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.txtSAAdd2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSAAdd1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSAName)).BeginInit();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl11).SuspendLayout();
+            this.ultraTabPageControl11.SuspendLayout();
             this.groupBox3.SuspendLayout();
             this.gbUpdateNP.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNPCode)).BeginInit();
@@ -497,7 +497,7 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.txtLocalAdd2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtLocalAdd1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtLocalName)).BeginInit();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl5).SuspendLayout();
+            this.ultraTabPageControl5.SuspendLayout();
             this.groupBox5.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtFWAgentCode)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtFWCode)).BeginInit();
@@ -505,7 +505,7 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.txtFWAddress2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtFWAddress1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtFWName)).BeginInit();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl2).SuspendLayout();
+            this.ultraTabPageControl2.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.gbCargoDtls.SuspendLayout();
@@ -528,7 +528,7 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.txtCargoDesc2)).BeginInit();
             this.gbMark.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtMarking)).BeginInit();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl1).SuspendLayout();
+            this.ultraTabPageControl1.SuspendLayout();
             this.pnDG.SuspendLayout();
             this.gbDG.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbLPKClass)).BeginInit();
@@ -536,7 +536,7 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.uNumFlashPoint)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbIMO)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbUNDG)).BeginInit();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl6).SuspendLayout();
+            this.ultraTabPageControl6.SuspendLayout();
             this.grpVehicle.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbCountry)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMake)).BeginInit();
@@ -546,7 +546,7 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.txtChasisNo)).BeginInit();
             this.grpCarButton.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ugVehicle)).BeginInit();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl3).SuspendLayout();
+            this.ultraTabPageControl3.SuspendLayout();
             this.groupBox4.SuspendLayout();
             this.gbContainerised.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtMoveStatusC)).BeginInit();
@@ -560,7 +560,7 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.ugContainerised)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ugEqpmItem)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ugEqpm)).BeginInit();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl4).SuspendLayout();
+            this.ultraTabPageControl4.SuspendLayout();
             this.gbNilManifest.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbNilMeasurementUnit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbNilWeightUnit)).BeginInit();
@@ -569,7 +569,7 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.uNumNilWeight)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uNumNilMeasurement)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uNumNilPackageQty)).BeginInit();
-            ((System.Windows.Forms.Control)this.uTabPage1).SuspendLayout();
+            this.uTabPage1.SuspendLayout();
             this.gb2ndCarrier.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtDisch2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtVesselID2)).BeginInit();
@@ -592,10 +592,10 @@ namespace SolvoRio.eManifest.OceanBL
             ((System.ComponentModel.ISupportInitialize)(this.txtDisch)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtDest)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtLoad)).BeginInit();
-            ((System.Windows.Forms.Control)this.uTabPage2).SuspendLayout();
+            this.uTabPage2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uTabTrading)).BeginInit();
             this.uTabTrading.SuspendLayout();
-            ((System.Windows.Forms.Control)this.uTabPage3).SuspendLayout();
+            this.uTabPage3.SuspendLayout();
             this.gb2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbSealParty)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbReefer)).BeginInit();
@@ -614,12 +614,12 @@ namespace SolvoRio.eManifest.OceanBL
             this.panel1.SuspendLayout();
             this.gbButtonCont.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ugEquipment)).BeginInit();
-            ((System.Windows.Forms.Control)this.uTabPage4).SuspendLayout();
+            this.uTabPage4.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uTabCargo)).BeginInit();
             this.uTabCargo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ugCargo)).BeginInit();
             this.gbCargo.SuspendLayout();
-            ((System.Windows.Forms.Control)this.ultraTabPageControl7).SuspendLayout();
+            this.ultraTabPageControl7.SuspendLayout();
             this.groupBox6.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtFreight_Charges)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtIssue_Place)).BeginInit();
