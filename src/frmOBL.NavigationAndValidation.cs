@@ -17,7 +17,7 @@ namespace SolvoRio.eManifest.OceanBL
 	public partial class frmOBL : System.Windows.Forms.Form
 	{
 
-		#region --- Tran Cod Fm --- 
+		#region --- Trading Partner Tabs --- 
 		private void btnTradingPartnerTab_Click(object sender, System.EventArgs e)
 		{
 			uTabTrading.Tabs[1].Selected = true;
@@ -31,10 +31,10 @@ namespace SolvoRio.eManifest.OceanBL
 		}
 		#endregion
 
-		#region --- Tran Cod Cona ---
+		#region --- Containers ---
 
 
-		#region --- Grdi Laoy ---
+		#region --- Grid Layout ---
 		/// <summary>
 		/// Copies the shared combo layout first, so the column settings below override it rather
 		/// than being overwritten by it.
@@ -70,7 +70,7 @@ namespace SolvoRio.eManifest.OceanBL
 			e.Layout.Bands[0].Columns["Item_No"].Hidden = true;
 			
 		}
-		#endregion --- Grdi Edit --- 
+		#endregion --- Grid Layout --- 
 
 		/// <summary>
 		/// Double-click on a free container goes straight to the "Add" path. A single click only
@@ -258,9 +258,9 @@ namespace SolvoRio.eManifest.OceanBL
 
 			if(frmLookup1.bSelect) cmbOrigin.Value = frmLookup1.sSelected[0];
 		}
-		#endregion --- Tran Cod Cona --- 
+		#endregion --- Containers --- 
 
-		#region --- Tran Cod Carg ---
+		#region --- Main Tab Navigation ---
 		private void btnCargo_Click(object sender, System.EventArgs e)
 		{	 uTabMain.Tabs[4].Selected = true; }
 
@@ -271,7 +271,7 @@ namespace SolvoRio.eManifest.OceanBL
 		{	uTabMain.Tabs[3].Selected = true; }
 
 
-		#endregion --- Tran Cod Carg --- 
+		#endregion --- Main Tab Navigation --- 
 
 
 		/// <summary>
@@ -300,7 +300,7 @@ namespace SolvoRio.eManifest.OceanBL
 			}
 		}
 
-		#region --- Grdi Edit ---
+		#region --- Grid Layout ---
 		private void cmbUNDG_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
 		{	
             cmbUNDG.DisplayLayout.CopyFrom(SolvoRio.StdLib.StdMethod.InfraCellValueUtil.GetUltraComboLayout());
@@ -312,7 +312,7 @@ namespace SolvoRio.eManifest.OceanBL
 			e.Layout.Bands[0].Columns["Code"].Width = 50;
 			e.Layout.Bands[0].Columns["Description"].Width = 200;
 		}
-		#endregion --- Grdi Edit --- 
+		#endregion --- Grid Layout --- 
 
 		/// <summary>
 		/// Text that does not match a combo row is blanked, together with the shipping name. Only
