@@ -367,7 +367,7 @@ namespace SolvoRio.eManifest.OceanBL
             // edit.
             if (uRow == null) return;
 
-            if (e.Clicks == (int)2)
+            if (e.Clicks == 2)
             {
                 btnEditCar_Click(sender, e);
             }
@@ -641,7 +641,7 @@ namespace SolvoRio.eManifest.OceanBL
                 // An ID with no match leaves the flag and nationality unchanged from before.
                 if (rArr.Length > 0)
                 {
-                    DataRow rIns = (DataRow)rArr[0];
+                    DataRow rIns = rArr[0];
                     cmbShipFlag.Text = rIns["VSL_FLAG"].ToString();
                     cmbNationality.Text = rIns["VSL_NAT"].ToString();
                 }
@@ -665,7 +665,7 @@ namespace SolvoRio.eManifest.OceanBL
                 DataRow[] rArr = dsRef.Tables["VESSELID"].Select("VSL_ID = '" + txtVesselID2.Text.Replace("'", "''") + "'");
                 if (rArr.Length > 0)
                 {
-                    DataRow rIns = (DataRow)rArr[0];
+                    DataRow rIns = rArr[0];
                     cmbShipFlag2.Text = rIns["VSL_FLAG"].ToString();
                     cmbNationality2.Text = rIns["VSL_NAT"].ToString();
                 }
