@@ -512,9 +512,9 @@ namespace SolvoRio.eManifest.OceanBL
 
 		private void ugCargo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Key value 13 is Enter. It opens the editor for the active row, and unlike the
+			// Enter opens the editor for the active row, and unlike the
 			// double-click path it does not check bSent.
-			if(e.KeyValue==13)
+			if(e.KeyCode==Keys.Enter)
 			{
 				if(ugCargo.ActiveRow != null) btnEditCargo_Click(sender, e);
 			}
@@ -527,7 +527,7 @@ namespace SolvoRio.eManifest.OceanBL
 		/// </summary>
 		private void CommonKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyValue==13)
+			if(e.KeyCode==Keys.Enter)
 			{
 				this.ProcessTabKey(true);
 			}
