@@ -361,8 +361,8 @@ namespace SolvoRio.eManifest.OceanBL
         {
             UltraGridRow uRow;
 
-            Infragistics.Win.UIElement elemMouseUp = this.ugVehicle.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
-            uRow = (UltraGridRow)elemMouseUp.GetContext(typeof(UltraGridRow));
+            Infragistics.Win.UIElement elemMouseDown = this.ugVehicle.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
+            uRow = (UltraGridRow)elemMouseDown.GetContext(typeof(UltraGridRow));
             // Clicks that do not land on a row are ignored. A double-click on a row starts an
             // edit.
             if (uRow == null) return;
@@ -428,13 +428,13 @@ namespace SolvoRio.eManifest.OceanBL
             // Item and running numbers must fit in Int16, or the conversion throws. A blank cargo
             // item label is item 1, as when the car was saved.
             int nItemNo = lblBilCargo.Text.Trim() == "" ? 1 : Convert.ToInt16(lblBilCargo.Text);
-            int nResumeNo = Convert.ToInt16(uRow.Cells["RunningNo"].Value.ToString().Trim());
+            int nRunningNo = Convert.ToInt16(uRow.Cells["RunningNo"].Value.ToString().Trim());
             
             frmDuplicateVeh f2 = new frmDuplicateVeh();
             f2.sql.SetConnection = sql.GetConnection;
             f2.sOldJobNo = sOldJobNo;
             f2.sItemNo = nItemNo;
-            f2.sRunningNo = nResumeNo;
+            f2.sRunningNo = nRunningNo;
        
 
             // The dialog is modal. The grid is reloaded afterwards so duplicated cars appear.
