@@ -185,10 +185,10 @@ namespace SolvoRio.eManifest.OceanBL
 				oblxml.NilCargo.CargoClass.Code	= "";
 			else
 				oblxml.NilCargo.CargoClass.Code = StdLib.StdMethod.InfraCellValueUtil.GetStringVal(uCBNilCargoClass.Value); 
-			Utility d = new Utility();
-			oblxml.NilCargo.Package.Quantity = d.Conv2Int(this.uNumNilPackageQty.Value.ToString());	
-			oblxml.NilCargo.Volume.Quantity = d.Conv2Double(this.uNumNilMeasurement.Value.ToString());		
-			oblxml.NilCargo.Weight.Quantity = d.Conv2Double(this.uNumNilWeight.Value.ToString());	
+			Utility util = new Utility();
+			oblxml.NilCargo.Package.Quantity = util.Conv2Int(this.uNumNilPackageQty.Value.ToString());	
+			oblxml.NilCargo.Volume.Quantity = util.Conv2Double(this.uNumNilMeasurement.Value.ToString());		
+			oblxml.NilCargo.Weight.Quantity = util.Conv2Double(this.uNumNilWeight.Value.ToString());	
 			// Units are taken from the typed text, not the combo Value, so a unit typed without
 			// being picked is saved as typed.
 			oblxml.NilCargo.Package.UOM.Code = this.cmbNilPackType.Text.Trim();		
