@@ -175,7 +175,7 @@ namespace SolvoRio.eManifest.OceanBL
 		/// <summary>
 		/// True shows discharge in the yellow colour, and false shows it white.
 		/// </summary>
-		private void ChangeColorCombo2(bool bChange)
+		private void ChangeColorComboDisch(bool bChange)
 		{
 			if(bChange) txtDisch.Appearance.BackColor = Color.FromArgb(255,255,192);
 			else txtDisch.Appearance.BackColor = Color.White;
