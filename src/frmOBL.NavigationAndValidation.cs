@@ -364,9 +364,9 @@ namespace SolvoRio.eManifest.OceanBL
 		#endregion
 
 		#region --- Highlight  ---
-		private void btnActivate(bool bEnable, Button bName)
-		{	if(bEnable) bName.BackColor = Color.LightSteelBlue;
-			else bName.BackColor = Color.WhiteSmoke;
+		private void btnActivate(bool bEnable, Button btn)
+		{	if(bEnable) btn.BackColor = Color.LightSteelBlue;
+			else btn.BackColor = Color.WhiteSmoke;
 		}
 
 		private void btnShipmentTab_Enter(object sender, System.EventArgs e)
