@@ -562,7 +562,7 @@ namespace SolvoRio.eManifest.OceanBL
         public SqlConnection SetRefSqlConnection
         {
             // Connection for the reference queries that fill dsRef. The same timing rule applies.
-            set { ((SqlBaseLib)refsql).SetConnection = value; }
+            set { refsql.SetConnection = value; }
         }
 
         public string SetFormLabel
@@ -598,15 +598,15 @@ namespace SolvoRio.eManifest.OceanBL
 
             success = refsql.OpenCountry(dsRef);
             if (!success)
-                MessageBox.Show(((SqlBaseLib)refsql).GetErrorMsg);
+                MessageBox.Show(refsql.GetErrorMsg);
 
             success = refsql.OpenPort(dsRef);
             if (!success)
-                MessageBox.Show(((SqlBaseLib)refsql).GetErrorMsg);
+                MessageBox.Show(refsql.GetErrorMsg);
 
             success = refsql.OpenTrader(dsRef);
             if (!success)
-                MessageBox.Show(((SqlBaseLib)refsql).GetErrorMsg);
+                MessageBox.Show(refsql.GetErrorMsg);
 
             success = sql.OpenPortOBLList("");
             if (!success)
