@@ -863,21 +863,17 @@ namespace SolvoRio.eManifest.OceanBL
         /// </summary>
         private void chkSelectAll_CheckedChanged(object sender, System.EventArgs e)
         {
-            UltraGridRow row;
-
             if (this.chkSelectAll.Checked)
             {
-                foreach (UltraGridRow rw in this.ugOBLList.Rows)
+                foreach (UltraGridRow row in this.ugOBLList.Rows)
                 {
-                    row = rw;
                     row.Cells["chkbox"].Value = true;
                 }
             }
             else
             {
-                foreach (UltraGridRow rw in this.ugOBLList.Rows)
+                foreach (UltraGridRow row in this.ugOBLList.Rows)
                 {
-                    row = rw;
                     row.Cells["chkbox"].Value = false;                    
                 }
             }
@@ -1047,9 +1043,8 @@ namespace SolvoRio.eManifest.OceanBL
             // The first pass only finds out whether anything is ticked. Cells[0] is the "chkbox"
             // column because InitializeLayout inserts it at index 0. An unticked cell whose value
             // is not true fails the "TRUE" comparison.
-            foreach (UltraGridRow rw in this.ugOBLList.Rows)
+            foreach (UltraGridRow row in this.ugOBLList.Rows)
             {
-                UltraGridRow row = rw;
                 if (row.Cells[0].Value.ToString().ToUpper().Equals("TRUE"))
                 {
                     bSelected = true;
