@@ -1125,19 +1125,19 @@ namespace SolvoRio.eManifest.OceanBL
                         row.Cells["Discharge_Port"].Value = sUnloadingPort;                        
                     }                                 
                     
-                    DataRow[] foundRows1;
-                    DataRow row1 = null;
+                    DataRow[] traderRows;
+                    DataRow traderRow = null;
                     // PARTNER is written only when the PSA code matches a TRADER row. The address,
                     // ROC, authority code and organisation type are copied from that reference row
                     // rather than taken from the form.
-                    foundRows1 = this.dsRef.Tables["TRADER"].Select("TRADER = '" + SqlText(sPSACode) + "'");
+                    traderRows = this.dsRef.Tables["TRADER"].Select("TRADER = '" + SqlText(sPSACode) + "'");
 
-                    if (foundRows1.Length > 0) 
+                    if (traderRows.Length > 0) 
                     {
-                        row1 = foundRows1[0];
+                        traderRow = traderRows[0];
                         if (!sql.ExecuteNonQuery("UPDATE PARTNER SET Code = '" + SqlText(sPSACode) + "', Name = '" + SqlText(sPSACodeDesc) + "'"
-                            + ", Address1 = '" + SqlText(row1["ADDRESS1"].ToString()) + "', Address2 = '" + SqlText(row1["ADDRESS2"].ToString()) + "', Address3 = '" + SqlText(row1["ADDRESS3"].ToString()) + "'"
-                            + ", Roc_no = '" + SqlText(row1["ROC_NO"].ToString()) + "', Auth_no = '" + SqlText(row1["AUTH_CODE"].ToString()) + "', OrgType = '" + SqlText(row1["ORG_TYPE"].ToString()) + "'"
+                            + ", Address1 = '" + SqlText(traderRow["ADDRESS1"].ToString()) + "', Address2 = '" + SqlText(traderRow["ADDRESS2"].ToString()) + "', Address3 = '" + SqlText(traderRow["ADDRESS3"].ToString()) + "'"
+                            + ", Roc_no = '" + SqlText(traderRow["ROC_NO"].ToString()) + "', Auth_no = '" + SqlText(traderRow["AUTH_CODE"].ToString()) + "', OrgType = '" + SqlText(traderRow["ORG_TYPE"].ToString()) + "'"
                             + " WHERE Job_No = '" + SqlText(sJobNo) + "' AND Type = '6' AND Manifest = 'M'"))
                         {
                             isUpdated = false;
