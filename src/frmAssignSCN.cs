@@ -886,7 +886,6 @@ namespace SolvoRio.eManifest.OceanBL
 				}
 				else
 				{
-					DataRow row = rows[0];
 					lblDest.Text = rows[0]["Description"].ToString();
 				}
 			}
