@@ -236,7 +236,7 @@ namespace SolvoRio.eManifest.OceanBL
 			string systemID = ConfigurationSettings.AppSettings["SystemID"];
 			
 			if (systemID == null)
-				systemID = ""+"EME";
+				systemID = "EME";
 
 			// The VAN_SCN command must be set before UpdateTable, which uses sql.adVAN_SCN to
 			// save.
