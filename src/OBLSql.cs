@@ -1477,7 +1477,7 @@ namespace SolvoRio.eManifest.OceanBL
 					sqlDoCmd.Parameters["@Ori_Item_No"].Value = dr["Item_No"].ToString();
 					sqlDoCmd.Parameters["@New_Item_No"].Value = i;
 					i+=1;
-					int liRecord = sqlDoCmd.ExecuteNonQuery();
+					sqlDoCmd.ExecuteNonQuery();
 				}
 				lbRetVal = true;
 			}
