@@ -268,7 +268,7 @@ namespace SolvoRio.eManifest.OceanBL
 				OnMandatoryCargoFields(true);
 			}
 			lblBilCargo.Text=this.uRowCargo.Cells["Item_No"].Value.ToString();
-			uItemQty.Value=(int)InfraCellValueUtil.GetIntVal(this.uRowCargo.Cells["Package_No"].Value);
+			uItemQty.Value=InfraCellValueUtil.GetIntVal(this.uRowCargo.Cells["Package_No"].Value);
 			cmbPackType.Text=this.uRowCargo.Cells["Package_Type"].Value.ToString();
 			txtMarking.Text=this.uRowCargo.Cells["mark_nos"].Value.ToString();
 			cmbCargoClass.Text=this.uRowCargo.Cells["Cargo_Class"].Value.ToString();
@@ -276,9 +276,9 @@ namespace SolvoRio.eManifest.OceanBL
 			txtCargoDesc1.Text=this.uRowCargo.Cells["Cargo_Desc1"].Value.ToString();
 			txtCargoDesc2.Text=this.uRowCargo.Cells["Cargo_Desc2"].Value.ToString();
 			this.cmbPayType.Value=this.uRowCargo.Cells["Payment_Type"].Value.ToString();
-			uGrossWght.Value=(double)InfraCellValueUtil.GetDoubleVal(this.uRowCargo.Cells["Gross_Weight"].Value);
-			uMatrics.Value=(double)InfraCellValueUtil.GetDoubleVal(this.uRowCargo.Cells["Matrics"].Value);
-			uMeasurement.Value=(double)InfraCellValueUtil.GetDoubleVal(this.uRowCargo.Cells["Measurement"].Value);
+			uGrossWght.Value=InfraCellValueUtil.GetDoubleVal(this.uRowCargo.Cells["Gross_Weight"].Value);
+			uMatrics.Value=InfraCellValueUtil.GetDoubleVal(this.uRowCargo.Cells["Matrics"].Value);
+			uMeasurement.Value=InfraCellValueUtil.GetDoubleVal(this.uRowCargo.Cells["Measurement"].Value);
 			cmbGrossUnit.Value=this.uRowCargo.Cells["Gross_Weight_Unit"].Value.ToString();
 			cmbMatricsUnit.Value=this.uRowCargo.Cells["Matrics_unit"].Value.ToString();
 			cmbMeasurementUnit.Value=this.uRowCargo.Cells["Measurement_unit"].Value.ToString();
@@ -387,51 +387,51 @@ namespace SolvoRio.eManifest.OceanBL
 			// Class "E" lines need only class, quantity, package type, gross weight and unit. All
 			// other classes also need description, marking, measurement and, when DG is ticked,
 			// the UNDG code and IMO class.
-			if(((string)this.cmbCargoClass.Text)!="E")
+			if(this.cmbCargoClass.Text!="E")
 			{
 				// Convert.ToInt32 throws if the numeric editor holds null.
 				if(System.Convert.ToInt32(uItemQty.Value)==0)
 					strMandentry.Append("Package No must be greater than 0\n");
-				if(((string)cmbPackType.Text.Trim())=="")
+				if(cmbPackType.Text.Trim()=="")
 					strMandentry.Append("Package Type\n");
-				if(((string)cmbCargoClass.Text.Trim())=="")
+				if(cmbCargoClass.Text.Trim()=="")
 					strMandentry.Append("Cargo Class\n");
-				if(((string)txtCargoDesc1.Text.Trim())=="")
+				if(txtCargoDesc1.Text.Trim()=="")
 					strMandentry.Append("Cargo Description 1\n");
-				if(((string)txtMarking.Text.Trim())=="")
+				if(txtMarking.Text.Trim()=="")
 					strMandentry.Append("Marking\n");
 				if(System.Convert.ToDouble(uGrossWght.Value)<=0)
 					strMandentry.Append("Gross Weight must be greater than 0\n");
-				if(((string)cmbGrossUnit.Text.Trim())=="")
+				if(cmbGrossUnit.Text.Trim()=="")
 					strMandentry.Append("Gross Weight Unit\n");
 				// Class "2" lines may have zero measurement, but they still need a measurement
 				// unit.
-				if(((string)cmbCargoClass.Text.Trim())!="2")
+				if(cmbCargoClass.Text.Trim()!="2")
 				{	
 					if(System.Convert.ToDouble(uMeasurement.Value)<=0)
 						strMandentry.Append("Measurement must be greater than 0\n");
 				}
-				if(((string)cmbMeasurementUnit.Text.Trim())=="")
+				if(cmbMeasurementUnit.Text.Trim()=="")
 					strMandentry.Append("Measurement Unit\n");
 				if(this.chkDG.Checked)
 				{
-					if(((string)cmbUNDG.Text.Trim())=="")
+					if(cmbUNDG.Text.Trim()=="")
 						strMandentry.Append("DG : UNDG Code\n");		
-					if(((string)cmbIMO.Text.Trim())=="")
+					if(cmbIMO.Text.Trim()=="")
 						strMandentry.Append("DG : IMO Class\n");	
 				}
 			}
 			else
 			{
-				if(((string)cmbCargoClass.Text.Trim())=="")
+				if(cmbCargoClass.Text.Trim()=="")
 					strMandentry.Append("Cargo Class\n");
 				if(System.Convert.ToInt32(uItemQty.Value)==0)
 					strMandentry.Append("Quantity numbers must be greater than 0\n");
-				if(((string)cmbPackType.Text.Trim())=="")
+				if(cmbPackType.Text.Trim()=="")
 					strMandentry.Append("Package Type\n");
 				if(System.Convert.ToDouble(uGrossWght.Value)<=0)
 					strMandentry.Append("Gross Weight must be greater than 0\n");
-				if(((string)cmbGrossUnit.Text.Trim())=="")
+				if(cmbGrossUnit.Text.Trim()=="")
 					strMandentry.Append("Gross Weight Unit\n");
 			}
 
@@ -494,19 +494,19 @@ namespace SolvoRio.eManifest.OceanBL
 			{
 				// The Text is checked rather than Value, so a cleared combo gives an empty code
 				// instead of calling ToString on a null Value.
-				if(((string)cmbUNDG.Text.Trim()).Equals(""))
+				if(cmbUNDG.Text.Trim().Equals(""))
 					oblxml.Item.DGS.UNDG.Code = "";
 				else
 					oblxml.Item.DGS.UNDG.Code = cmbUNDG.Value.ToString();
 				
 				oblxml.Item.DGS.UNDG.Description = this.txtPropShipName.Text;
 
-				if(((string)cmbIMO.Text.Trim()).Equals(""))
+				if(cmbIMO.Text.Trim().Equals(""))
 					oblxml.Item.DGS.IMOClass.Code = "";
 				else
 					oblxml.Item.DGS.IMOClass.Code = cmbIMO.Value.ToString();
 
-				if(((string)cmbLPKClass.Text.ToString()).Equals(""))
+				if(cmbLPKClass.Text.Equals(""))
 					oblxml.Item.DGS.LPKClass.Code = "";
 				else
 					oblxml.Item.DGS.LPKClass.Code = cmbLPKClass.Value.ToString();
@@ -542,19 +542,19 @@ namespace SolvoRio.eManifest.OceanBL
 
 			if(chkDG.Checked)
 			{
-				if(((string)cmbUNDG.Text.Trim()).Equals(""))
+				if(cmbUNDG.Text.Trim().Equals(""))
 					oblxml.Item.DGS.UNDG.Code = "";
 				else
 					oblxml.Item.DGS.UNDG.Code = cmbUNDG.Value.ToString();
 				
 				oblxml.Item.DGS.UNDG.Description = this.txtPropShipName.Text;
 
-				if(((string)cmbIMO.Text.Trim()).Equals(""))
+				if(cmbIMO.Text.Trim().Equals(""))
 					oblxml.Item.DGS.IMOClass.Code = "";
 				else
 					oblxml.Item.DGS.IMOClass.Code = cmbIMO.Value.ToString();
 
-				if(((string)cmbLPKClass.Text.ToString()).Equals(""))
+				if(cmbLPKClass.Text.Equals(""))
 					oblxml.Item.DGS.LPKClass.Code = "";
 				else
 					oblxml.Item.DGS.LPKClass.Code = cmbLPKClass.Value.ToString();
