@@ -381,7 +381,7 @@ namespace SolvoRio.eManifest.OceanBL
 
 		private bool CheckMandatoryCargo()
 		{
-			bool bRichText = false;
+			bool bComplete = false;
 			StringBuilder strMandentry=new StringBuilder();
 			
 			// Class "E" lines need only class, quantity, package type, gross weight and unit. All
@@ -436,13 +436,13 @@ namespace SolvoRio.eManifest.OceanBL
 			}
 
 			// True means no field is missing. Any missing field is listed in a single message.
-			if(strMandentry.ToString()=="") bRichText=true;
-			if(!bRichText)
+			if(strMandentry.ToString()=="") bComplete=true;
+			if(!bComplete)
 				MessageBox.Show("Please key in the following mandatory field :\t\n\n" + 
 					strMandentry.ToString(),
 					"Information",MessageBoxButtons.OK,MessageBoxIcon.Information);
 
-			return bRichText;		
+			return bComplete;		
 	
 		}
 
