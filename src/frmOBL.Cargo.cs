@@ -191,11 +191,9 @@ namespace SolvoRio.eManifest.OceanBL
 				}
 				if(lAddCargo || lEditCargo )
 				{
-					int intRowCount;
-					intRowCount = ugCargo.Rows.Count;
 					// The container is saved automatically only when this is the sole cargo line
 					// on the job.
-					if(intRowCount == 1)
+					if(ugCargo.Rows.Count == 1)
 					{
 						this.AutoSaveContainer();
 					}
