@@ -145,7 +145,6 @@ namespace SolvoRio.eManifest.OceanBL
             else if (lDelCont) mode = "DELETE";
 
             res = CheckMandatoryCont();
-            if (!res) res = false;
 
             if (lAddCont)
             {
@@ -238,7 +237,7 @@ namespace SolvoRio.eManifest.OceanBL
                 else
                     oblxml.Cont.Size = Convert.ToInt32(cmbConSize.Text);
                  
-                oblxml.Cont.ContainerType.Code = Convert.ToString(cmbConType.Text);
+                oblxml.Cont.ContainerType.Code = cmbConType.Text;
                 oblxml.Cont.TempStorage.Quantity = InfraCellValueUtil.GetIntVal(uStorage.Value);
                 oblxml.Cont.TempTrans.Quantity = InfraCellValueUtil.GetIntVal(uTrans.Value);
                 oblxml.Cont.SealNo = txtSealNo.Text.Trim();
@@ -276,7 +275,7 @@ namespace SolvoRio.eManifest.OceanBL
                 if (cmbContStatus.Text.Trim() == "") strContErr.Append("Container Status\n");
                 // Status code "8" is the only status that does not need a container size. Every
                 // other status requires one.
-                if (!InfraCellValueUtil.GetStringVal(cmbContStatus.Value).Equals("8") && cmbConSize.Text.ToString().Equals(""))
+                if (!InfraCellValueUtil.GetStringVal(cmbContStatus.Value).Equals("8") && cmbConSize.Text.Equals(""))
                     strContErr.Append("Container Size\n");
             }
 
