@@ -271,8 +271,8 @@ namespace SolvoRio.eManifest.OceanBL
 						// both the combo and the text box, so a code such as 12345678 becomes
 						// 1234567. Substring(0,7) needs a code of at least seven characters, or it
 						// throws ArgumentOutOfRangeException.
-						cmbHSCode.Text = f.sSelected[0].ToString().Substring(0,7);
-						txtHSCode.Text = f.sSelected[0].ToString().Substring(0,7);
+						cmbHSCode.Text = f.sSelected[0].Substring(0,7);
+						txtHSCode.Text = f.sSelected[0].Substring(0,7);
 						txtCargoDesc1.Text =  f.sSelected[1];
                         // The description is also kept in sCargoDesc1, so later code can read the
                         // text the lookup filled in even after the text box changes.
