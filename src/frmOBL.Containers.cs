@@ -307,12 +307,12 @@ namespace SolvoRio.eManifest.OceanBL
         private void CalContainer()
         {
             int Result, val;
-            int Row = sql.dsUser.Tables["EQPMMASTER"].Rows.Count;
-            if (Row == 0)
+            int iRowCount = sql.dsUser.Tables["EQPMMASTER"].Rows.Count;
+            if (iRowCount == 0)
                 lblBilCont.Text = "1";
             else
             {
-                val = Convert.ToInt32(sql.dsUser.Tables["EQPMMASTER"].Rows[Row - 1]["container_bil"]);
+                val = Convert.ToInt32(sql.dsUser.Tables["EQPMMASTER"].Rows[iRowCount - 1]["container_bil"]);
                 Result = val + 1;
                 lblBilCont.Text = Result.ToString();
             }
@@ -573,8 +573,8 @@ namespace SolvoRio.eManifest.OceanBL
         private void CalEqpmItemMaster()
         {
             int Result, val;
-            int Row = sql.dsUser.Tables["EQPMITEMMASTER"].Rows.Count;
-            if (Row == 0)
+            int iRowCount = sql.dsUser.Tables["EQPMITEMMASTER"].Rows.Count;
+            if (iRowCount == 0)
             {
                 lblBilContrised.Text = "1";
             }
@@ -584,7 +584,7 @@ namespace SolvoRio.eManifest.OceanBL
                 // Same rule for cargo links: the next item_no is the last row's value plus one.
                 // Example: a last item_no of 3 gives 4. Convert.ToInt32 throws if that cell is
                 // DBNull.
-                val = Convert.ToInt32(sql.dsUser.Tables["EQPMITEMMASTER"].Rows[Row - 1]["item_no"]);
+                val = Convert.ToInt32(sql.dsUser.Tables["EQPMITEMMASTER"].Rows[iRowCount - 1]["item_no"]);
                 Result = val + 1;
                 lblBilContrised.Text = Result.ToString();
             }
