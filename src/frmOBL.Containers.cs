@@ -348,7 +348,7 @@ namespace SolvoRio.eManifest.OceanBL
             txtMake.Focus(); 
         }
 
-        private void InitNewVehicle1()
+        private void ClearChassisAndEngineNo()
         {
             txtChasisNo.Text = "";
             txtEngineNo.Text = "";

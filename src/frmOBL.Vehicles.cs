@@ -305,12 +305,12 @@ namespace SolvoRio.eManifest.OceanBL
             bool bRet = true;
 
 
-            drsInquiry1 = null;
+            drsVehicleDel = null;
             // The bulk delete acts only on rows whose del flag is set, by the grid checkbox or by
             // ChkBoxDel. Nothing flagged means nothing happens.
-            drsInquiry1 = sql.dsUser.Tables["Vehicle"].Select("del = true");
+            drsVehicleDel = sql.dsUser.Tables["Vehicle"].Select("del = true");
 
-            if (drsInquiry1.Length == 0) return;
+            if (drsVehicleDel.Length == 0) return;
 
                 lblModeCar.Text = "Delete";
 
@@ -318,9 +318,9 @@ namespace SolvoRio.eManifest.OceanBL
                 lDelCar = true;
                 lEditCar = false;
 
-                foreach (DataRow dr in drsInquiry1)
+                foreach (DataRow dr in drsVehicleDel)
                 {
-                    // j follows the foreach order, so drsInquiry1[j] is always the same row as dr.
+                    // j follows the foreach order, so drsVehicleDel[j] is always the same row as dr.
                     SaveVehicleMasterXMLDEL(j++);
                     if (!sql.UpdateVEHICLEMASTER("DELETE", oblxml))
                     {
@@ -500,18 +500,18 @@ namespace SolvoRio.eManifest.OceanBL
         {
             try
             {
-                // i must be a valid index into drsInquiry1, which btnDeleteCar_Click fills before
+                // i must be a valid index into drsVehicleDel, which btnDeleteCar_Click fills before
                 // calling this.
-                oblxml.JobInfo.JobNo = drsInquiry1[i]["Job_No"].ToString();
-                oblxml.Item.ItemNo = Convert.ToInt16(drsInquiry1[i]["Item_No"].ToString());
-                oblxml.CarInfo.RunningNo = Convert.ToInt16(drsInquiry1[i]["RunningNo"].ToString());
-                oblxml.CarInfo.ChasisNo = drsInquiry1[i]["ChasisNo"].ToString();
-                oblxml.CarInfo.EngineNo = drsInquiry1[i]["EngineNo"].ToString();
-                oblxml.CarInfo.CarMake = drsInquiry1[i]["Make"].ToString();
-                oblxml.CarInfo.Model = drsInquiry1[i]["Model"].ToString();
-                oblxml.CarInfo.CarCC = Convert.ToDouble(drsInquiry1[i]["CC"].ToString());
-                oblxml.CarInfo.YearManufacture = drsInquiry1[i]["YearMact"].ToString();
-                oblxml.CarInfo.UseFlag = drsInquiry1[i]["UN"].ToString();
+                oblxml.JobInfo.JobNo = drsVehicleDel[i]["Job_No"].ToString();
+                oblxml.Item.ItemNo = Convert.ToInt16(drsVehicleDel[i]["Item_No"].ToString());
+                oblxml.CarInfo.RunningNo = Convert.ToInt16(drsVehicleDel[i]["RunningNo"].ToString());
+                oblxml.CarInfo.ChasisNo = drsVehicleDel[i]["ChasisNo"].ToString();
+                oblxml.CarInfo.EngineNo = drsVehicleDel[i]["EngineNo"].ToString();
+                oblxml.CarInfo.CarMake = drsVehicleDel[i]["Make"].ToString();
+                oblxml.CarInfo.Model = drsVehicleDel[i]["Model"].ToString();
+                oblxml.CarInfo.CarCC = Convert.ToDouble(drsVehicleDel[i]["CC"].ToString());
+                oblxml.CarInfo.YearManufacture = drsVehicleDel[i]["YearMact"].ToString();
+                oblxml.CarInfo.UseFlag = drsVehicleDel[i]["UN"].ToString();
             }
             catch (Exception e1)
             {
@@ -607,7 +607,7 @@ namespace SolvoRio.eManifest.OceanBL
                 lDelCar = false;
                 lEditCar = false;
 
-                InitNewVehicle1();
+                ClearChassisAndEngineNo();
                 EnableControlButtonCar(false);
                 EnableControlVehicle(false, true);
             }

@@ -535,7 +535,7 @@ namespace SolvoRio.eManifest.OceanBL
 		public string SCNNo ="";
 		public string OBLNo = "";
 
-      private System.Data.DataRow[] drsInquiry1 = null;
+      private System.Data.DataRow[] drsVehicleDel = null;
 
         /// <summary>
         /// Rijndael symmetric cipher instance used together with sKey below.
