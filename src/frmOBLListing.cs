@@ -1098,33 +1098,33 @@ namespace SolvoRio.eManifest.OceanBL
 			// The lookup's column list is a comma-separated string, so "Job_No,ETA" and
 			// "Code,Name" each add two columns. The width string must keep one entry per column in
 			// the same order.
-			string Q3 = "Job_No,ETA"+","+"Code,Name"+","+"Ocean_BL"+","+"Vessel_ID"+","+"SCN_No";
-			string Q4 = "Ocean_BL"+","+"Job_No,ETA"+","+"Code,Name"+","+"Vessel_ID"+","+"SCN_No";
-			string COLHEADER3 = "Job No,ETA"+","+"Code,Name"+","+"Ocean BL"+","+"Vessel ID"+","+"SCN No";
-			string COLHEADER4 = "Ocean BL"+","+"Job No,ETA"+","+"Code,Name"+","+"Vessel ID"+","+"SCN No";
+			string jobColumns = "Job_No,ETA"+","+"Code,Name"+","+"Ocean_BL"+","+"Vessel_ID"+","+"SCN_No";
+			string oblColumns = "Ocean_BL"+","+"Job_No,ETA"+","+"Code,Name"+","+"Vessel_ID"+","+"SCN_No";
+			string jobHeaders = "Job No,ETA"+","+"Code,Name"+","+"Ocean BL"+","+"Vessel ID"+","+"SCN No";
+			string oblHeaders = "Ocean BL"+","+"Job No,ETA"+","+"Code,Name"+","+"Vessel ID"+","+"SCN No";
 			
 			//Vessel ID
-			string L3 = "VSL_ID,VSL_DESC,VSL_TYPE,DESCRIPTION,VSL_NAT,VSL_PORT";
-			string COLHEADER5 = "Vessel ID,Description,Ship Type,Ship Type Desc ,Nationality, Reg Port";
+			string vesselColumns = "VSL_ID,VSL_DESC,VSL_TYPE,DESCRIPTION,VSL_NAT,VSL_PORT";
+			string vesselHeaders = "Vessel ID,Description,Ship Type,Ship Type Desc ,Nationality, Reg Port";
 			//SCN
-			string Q5 = "SCN_NO,JOB_NO,MANIFEST,VESSELID,VESSELNAME,VOYAGE_NO,ETA,ETD,PORT_OPERATOR,PORT_OPERATORDESC";
-			string COLHEADER6 = "SCN NO,Job No,Manifest,Vessel ID,Vessel Name,Voyage No,ETA,ETD,Port Operator,Port Operator Desc";
+			string scnColumns = "SCN_NO,JOB_NO,MANIFEST,VESSELID,VESSELNAME,VOYAGE_NO,ETA,ETD,PORT_OPERATOR,PORT_OPERATORDESC";
+			string scnHeaders = "SCN NO,Job No,Manifest,Vessel ID,Vessel Name,Voyage No,ETA,ETD,Port Operator,Port Operator Desc";
 			
 			ra.StandardUI.frmLookup frmLU = new ra.StandardUI.frmLookup();				
 
 			switch (nOption)
 			{
 				case 1:
-					frmLU.FillList("Lookup Job No",sql.dsUser.Tables["REFERENCE"],"",Q3,COLHEADER3,"70,150,70,70,70,70,70",",");
+					frmLU.FillList("Lookup Job No",sql.dsUser.Tables["REFERENCE"],"",jobColumns,jobHeaders,"70,150,70,70,70,70,70",",");
 					break;
 				case 2:
-					frmLU.FillList("Lookup Ocean BL No",sql.dsUser.Tables["REFERENCE"],"",Q4,COLHEADER4,"70,70,150,70,70,70,70",",");
+					frmLU.FillList("Lookup Ocean BL No",sql.dsUser.Tables["REFERENCE"],"",oblColumns,oblHeaders,"70,70,150,70,70,70,70",",");
 					break;
 				case 3:
-					frmLU.FillList("Vessel ID",dsRef.Tables["VESSELID"],"",L3,COLHEADER5,"60,160,60,60,60",",");
+					frmLU.FillList("Vessel ID",dsRef.Tables["VESSELID"],"",vesselColumns,vesselHeaders,"60,160,60,60,60",",");
 					break;
 				case 4:
-					frmLU.FillList("Ship Call No",sql.dsUser.Tables["SCNLIST"],"",Q5,COLHEADER6,"70,70,70,70,70,70,70,70,70,70",",");	
+					frmLU.FillList("Ship Call No",sql.dsUser.Tables["SCNLIST"],"",scnColumns,scnHeaders,"70,70,70,70,70,70,70,70,70,70",",");	
 					break;                
 			}
 
