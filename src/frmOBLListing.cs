@@ -898,7 +898,7 @@ namespace SolvoRio.eManifest.OceanBL
 					{
 						if (DelRecord()) 
 						{
-							MessageBox.Show(errMsg, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+							MessageBox.Show(deleteMsg, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						}
 					}
 				}
@@ -917,11 +917,11 @@ namespace SolvoRio.eManifest.OceanBL
 			}
 		}
 
-		string errMsg = "";
+		string deleteMsg = "";
 		private bool DelRecord()
 		{
 			string strJobNos = "";
-			int n = 0;
+			int sentCount = 0;
 			int deleted = 0;
 
 			try
@@ -940,7 +940,7 @@ namespace SolvoRio.eManifest.OceanBL
 							if (CheckSentJob(uRow.Cells["Job_No"].Value.ToString().Trim()))
 							{
 								strJobNos += uRow.Cells["Job_No"].Value.ToString().Trim() + ", ";
-								n++;
+								sentCount++;
 							}
 							else
 							{
@@ -967,16 +967,16 @@ namespace SolvoRio.eManifest.OceanBL
 					// This drops the trailing ", " left after the last job number. Example: "J1,
 					// J2, " becomes "J1, J2".
 					strJobNos = strJobNos.Remove(strJobNos.Length - 2);
-					errMsg = "Delete Successfully!\n(" + n.ToString() + " sent job cannot be deleted: " + strJobNos + ")";
+					deleteMsg = "Delete Successfully!\n(" + sentCount.ToString() + " sent job cannot be deleted: " + strJobNos + ")";
 				}
 				else
-					errMsg = "Delete Successfully!";
+					deleteMsg = "Delete Successfully!";
 
 				// When every selected job was already sent, the message is replaced with one
 				// saying nothing was deleted, while still listing the sent jobs.
 				if (deleted == 0)
 				{
-					errMsg = "No job deleted!\n(" + n.ToString() + " sent job cannot be deleted: " + strJobNos + ")";
+					deleteMsg = "No job deleted!\n(" + sentCount.ToString() + " sent job cannot be deleted: " + strJobNos + ")";
 				}
 				return true;
 			}
