@@ -340,8 +340,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                txtVesselID.Text = ((string[])frm.sSelected)[0].Trim();
-                lblVesselID.Text = ((string[])frm.sSelected)[1].Trim();
+                txtVesselID.Text = frm.sSelected[0].Trim();
+                lblVesselID.Text = frm.sSelected[1].Trim();
                 loadVesselInfo();
             }
 		}
@@ -352,8 +352,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                cmbPort.Text = ((string[])frm.sSelected)[0].Trim();
-                lblPortOperator.Text = ((string[])frm.sSelected)[1].Trim();
+                cmbPort.Text = frm.sSelected[0].Trim();
+                lblPortOperator.Text = frm.sSelected[1].Trim();
             }
 		}
 
@@ -665,8 +665,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                cmbCustStation.Text = ((string[])frm.sSelected)[0];
-                lblCustStation.Text = ((string[])frm.sSelected)[1];
+                cmbCustStation.Text = frm.sSelected[0];
+                lblCustStation.Text = frm.sSelected[1];
             }
 		}
 
@@ -677,8 +677,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                cmbNationality.Text = ((string[])frm.sSelected)[0];
-                lblNat.Text = ((string[])frm.sSelected)[1];
+                cmbNationality.Text = frm.sSelected[0];
+                lblNat.Text = frm.sSelected[1];
             }
 		}
 
@@ -689,8 +689,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                cmbShipFlag.Text = ((string[])frm.sSelected)[0];
-                lblShip.Text = ((string[])frm.sSelected)[1];
+                cmbShipFlag.Text = frm.sSelected[0];
+                lblShip.Text = frm.sSelected[1];
             }
 		}
 
@@ -701,8 +701,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                lblLoad.Text = ((string[])frm.sSelected)[1];
-                txtLoad.Text = ((string[])frm.sSelected)[0];
+                lblLoad.Text = frm.sSelected[1];
+                txtLoad.Text = frm.sSelected[0];
             }
 		}
 
@@ -713,8 +713,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                lblDest.Text = ((string[])frm.sSelected)[1];
-                txtDest.Text = ((string[])frm.sSelected)[0];
+                lblDest.Text = frm.sSelected[1];
+                txtDest.Text = frm.sSelected[0];
             }
 
 		}
@@ -726,8 +726,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                lblDisch.Text = ((string[])frm.sSelected)[1];
-                txtDisch.Text = ((string[])frm.sSelected)[0];
+                lblDisch.Text = frm.sSelected[1];
+                txtDisch.Text = frm.sSelected[0];
             }
 		}
 
@@ -738,8 +738,8 @@ namespace SolvoRio.eManifest.OceanBL
             frm.ShowDialog();
             if (frm.bSelect)
             {
-                lblTrans.Text = ((string[])frm.sSelected)[1];
-                txtTrans.Text = ((string[])frm.sSelected)[0];
+                lblTrans.Text = frm.sSelected[1];
+                txtTrans.Text = frm.sSelected[0];
             }
 		}
 
