@@ -874,22 +874,22 @@ namespace SolvoRio.eManifest.OceanBL
 
 		private void txtLoad_Leave(object sender, System.EventArgs e)
 		{
-			lblLoad.Text = getPortDesc(txtLoad.Text.ToString());
+			lblLoad.Text = getPortDesc(txtLoad.Text);
 		}
 
 		private void txtDest_Leave(object sender, System.EventArgs e)
 		{
-			lblDest.Text = getPortDesc(txtDest.Text.ToString());		
+			lblDest.Text = getPortDesc(txtDest.Text);		
 		}
 
 		private void txtDisch_Leave(object sender, System.EventArgs e)
 		{
-			lblDisch.Text = getPortDesc(txtDisch.Text.ToString());	
+			lblDisch.Text = getPortDesc(txtDisch.Text);	
 		}
 
 		private void txtTrans_ValueChanged(object sender, System.EventArgs e)
 		{
-			lblTrans.Text = getPortDesc(txtTrans.Text.ToString());	
+			lblTrans.Text = getPortDesc(txtTrans.Text);	
 		}
 
 		/// <summary> 
