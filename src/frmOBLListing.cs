@@ -828,14 +828,12 @@ namespace SolvoRio.eManifest.OceanBL
 			bool bSent=false;
 			uRow = this.ugOBLList.ActiveRow;
 			string JobNo,ResType;
-			StdLib.StdMethod.Utility std;
 			
 			if (uRow==null) return;
 
 			JobNo = uRow.Cells["Job_No"].Value.ToString().Trim();
 			ResType= uRow.Cells["RES_TYPE"].Value.ToString().Trim();
 
-			std=new StdLib.StdMethod.Utility();			
 			// Only the statuses 01P, TTT and 963 count as unsent and open the job for editing.
 			// Every other status, including an empty one, opens it as sent.
 			if (ResType.Equals("01P") || ResType.Equals("TTT") || ResType.Equals("963")) 
