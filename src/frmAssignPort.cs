@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using StdMethod = SolvoRio.StdLib.StdMethod;
 using SolvoRio.eManifest.Sql;
 using SolvoRio.eManifest.OceanBL;
-using SolvoRio.MSSqlConnect;
 using SolvoRio.StdValueList;
 using ra.StandardUI;
 using Infragistics.Win.UltraWinGrid;
